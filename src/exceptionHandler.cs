@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class exceptionHandler : MonoBehaviour
+{
+
+    void Awake()
+    {
+    }
+
+    void HandleException(string condition, string stackTrace, LogType type)
+    {
+        if (type == LogType.Exception)
+        {
+            Debug.Log("EXCEPTION happened in handler");
+        }
+
+    }
+}

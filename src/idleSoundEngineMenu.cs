@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class idleSoundEngineMenu : MonoBehaviour {
+
+	public AudioSource idleEngineMenu;
+
+	float Pitch;
+
+}
