@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
 using UnityEngine.Purchasing;

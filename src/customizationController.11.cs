@@ -1,91 +1,12 @@
 using UnityEngine;
 
-public class customizationController : MonoBehaviour
+public partial class customizationController : MonoBehaviour
 {
-    Material[] Bizon_body;
-    Material[] Bizon_rura;
-    Material[] Bizon_header;
-    Material[] Bizon_nagarniacz;
-    Material[] Bizon_roof;
 
-    public Renderer Bizon_body_Renderer;
-    public Renderer Bizon_rura_Renderer;
-    public Renderer Bizon_header_Renderer;
-    public Renderer Bizon_nagarniacz_Renderer;
-    public Renderer Bizon_roof_Renderer;
-
-    Material[] Ursus_body;
-    Material[] Ursus_roof;
     public Material Ursus_lightyellow_rims;
-
-    public Renderer Ursus_body_Renderer;
-    public Renderer Ursus_roof_Renderer;
-
-    Material[] JD_body;
-    Material[] JD_roof;
-    Material[] JD_bl_tyl;
-    Material[] JD_bp_tyl;
-    Material[] JD_zderzak;
-    Material[] JD_sygnal;
-
-    public Renderer JD_body_Renderer;
-    public Renderer JD_roof_Renderer;
-    public Renderer JD_bl_tyl_Renderer;
-    public Renderer JD_bp_tyl_Renderer;
-    public Renderer JD_zderzak_Renderer;
-    public Renderer JD_sygnal_Renderer;
-
-    Material[] CornHarv_body;
-    Material[] CornHarv_roof;
-    Material[] CornHarv_header;
-    Material[] CornHarv_nagarniacz;
 
     public Material CornHarv_gold_rims;
 
-    public Renderer CornHarv_body_Renderer;
-    public Renderer CornHarv_roof_Renderer;
-    public Renderer CornHarv_header_Renderer;
-    public Renderer CornHarv_nagarniacz_Renderer;
-
-    Material[] Backhoe_body;
-    Material[] Backhoe_roof;
-    Material[] Backhoe_digger;
-    Material[] Backhoe_nadkola;
-    Material[] Backhoe_zderzak;
-    Material[] Backhoe_sygnal;
-
-    public Renderer Backhoe_body_Renderer;
-    public Renderer Backhoe_roof_Renderer;
-    public Renderer Backhoe_digger_Renderer;
-    public Renderer Backhoe_nadkola_Renderer;
-    public Renderer Backhoe_zderzak_Renderer;
-    public Renderer Backhoe_sygnal_Renderer;
-
-    Material[] Pickup_body;
-
-    public Renderer Pickup_body_Renderer;
-
-    Material[] Modern_body;
-    Material[] Modern_roof;
-
-    public Renderer Modern_body_Renderer;
-    public Renderer Modern_roof_Renderer;
-
-    Material[] Cabrio_body;
-
-    public Renderer Cabrio_body_Renderer;
-
-    Material[] Class_body;
-    Material[] Class_rura;
-    Material[] Class_header;
-    Material[] Class_nagarniacz;
-
-    public Renderer Class_body_Renderer;
-    public Renderer Class_rura_Renderer;
-    public Renderer Class_header_Renderer;
-    public Renderer Class_nagarniacz_Renderer;
-
-    public Material _color_red;
     public Material _color_white;
 
     public Material _color_origin_bizon;

@@ -1,6 +1,5 @@
 #if Unity_IAP
 using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
 #endif
 using UnityEngine;
 using UnityEngine.UI;

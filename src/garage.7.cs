@@ -8,7 +8,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
-using UnityEngine.SocialPlatforms.Impl;
 
 public partial class garage : MonoBehaviour {
 

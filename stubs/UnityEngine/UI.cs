@@ -93,7 +93,10 @@ namespace UnityEngine.SceneManagement
 {
 	public struct Scene
 	{
+		/// <summary>The scenes of the build, the menu first, as the game opens on it.</summary>
+		static readonly string[] BuildScenes = { "Garage", "Desert", "A_MainMap" };
 		public string name { get; internal set; }
+		public int buildIndex => System.Array.IndexOf(BuildScenes, name);
 	}
 
 	public enum LoadSceneMode { Single, Additive }

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: WWW does a real HTTP GET (through the http_proxy setting, when set).
 using System;
 using System.Collections;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 
@@ -16,7 +17,6 @@ namespace UnityEngine
 
 	public class WWW : CustomYieldInstruction, IDisposable
 	{
-		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		readonly Task<(string text, string error)> request;
 
 		public WWW(string url)
@@ -27,6 +27,9 @@ namespace UnityEngine
 
 		static async Task<(string, string)> Get(string url)
 		{
+			string proxy = Environment.GetEnvironmentVariable("http_proxy");
+			HttpClientHandler handler = new HttpClientHandler { UseProxy = !string.IsNullOrEmpty(proxy), Proxy = string.IsNullOrEmpty(proxy) ? null : new WebProxy(proxy) };
+			using HttpClient client = new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(10) };
 			try
 			{
 				HttpResponseMessage response = await client.GetAsync(url).ConfigureAwait(false);
