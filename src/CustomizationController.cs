@@ -22,6 +22,25 @@ public partial class customizationController : MonoBehaviour {
  		Pickup_rim4_Renderer.GetComponent<Renderer>().materials = Pickup_original_rims;
 	}
 
+	public void Pickup_GoldRims_Off()
+	{
+		Pickup_original_rims = Pickup_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		Pickup_original_rims[1] = Pickup_grey_rims;
+ 		Pickup_rim1_Renderer.GetComponent<Renderer>().materials = Pickup_original_rims;
+
+		Pickup_original_rims = Pickup_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		Pickup_original_rims[1] = Pickup_grey_rims;
+ 		Pickup_rim2_Renderer.GetComponent<Renderer>().materials = Pickup_original_rims;
+
+		Pickup_original_rims = Pickup_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		Pickup_original_rims[1] = Pickup_grey_rims;
+ 		Pickup_rim3_Renderer.GetComponent<Renderer>().materials = Pickup_original_rims;
+
+		Pickup_original_rims = Pickup_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		Pickup_original_rims[1] = Pickup_grey_rims;
+ 		Pickup_rim4_Renderer.GetComponent<Renderer>().materials = Pickup_original_rims;
+	}
+
 	public void Pickup_GoldRims_Start()
 	{
 		if (PlayerPrefs.HasKey("GoldRims_Pickup_On"))
@@ -260,6 +279,290 @@ public partial class customizationController : MonoBehaviour {
         {
 			Class_BlackRims_Off();
         }
+	}
+
+	//----------BIZON ROOF----------------
+	public void Bizon_Roof_Off()
+	{
+		Bizon_Roof.SetActive(false);
+	}
+
+	public void Bizon_Roof_On()
+	{
+		Bizon_Roof.SetActive(true);
+	}
+
+	//----------BIZON HEADER----------------
+	public void Bizon_Header_Off()
+	{
+		if (Bizon_Header != null)
+		{
+			Bizon_Header.SetActive(false);
+		}
+	}
+
+	public void Bizon_Header_On()
+	{
+		if (Bizon_Header != null)
+		{
+			Bizon_Header.SetActive(true);
+		}
+	}
+
+	//----------BIZON BLACK RIMS----------------
+	public void Bizon_BlackRims_Off()
+	{
+		Bizon_original_rims = Bizon_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		Bizon_original_rims[1] = Bizon_grey_rims;
+ 		Bizon_rim1_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
+
+		Bizon_original_rims = Bizon_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		Bizon_original_rims[1] = Bizon_grey_rims;
+ 		Bizon_rim2_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
+
+		Bizon_original_rims = Bizon_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		Bizon_original_rims[1] = Bizon_grey_rims;
+ 		Bizon_rim3_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
+
+		Bizon_original_rims = Bizon_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		Bizon_original_rims[1] = Bizon_grey_rims;
+ 		Bizon_rim4_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
+	}
+
+	public void Bizon_BlackRims_On()
+	{
+		Bizon_original_rims = Bizon_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		Bizon_original_rims[1] = all_black_rims;
+ 		Bizon_rim1_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
+
+		Bizon_original_rims = Bizon_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		Bizon_original_rims[1] = all_black_rims;
+ 		Bizon_rim2_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
+
+		Bizon_original_rims = Bizon_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		Bizon_original_rims[1] = all_black_rims;
+ 		Bizon_rim3_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
+
+		Bizon_original_rims = Bizon_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		Bizon_original_rims[1] = all_black_rims;
+ 		Bizon_rim4_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
+	}
+
+	//----------URSUS ROOF----------------
+	public void Ursus_Roof_Off()
+	{
+		Ursus_Roof.SetActive(false);
+	}
+
+	public void Ursus_Roof_On()
+	{
+		Ursus_Roof.SetActive(true);
+	}
+
+	//----------URSUS BLACK RIMS----------------
+	public void Ursus_BlackRims_Off()
+	{
+		Ursus_original_rims = Ursus_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		Ursus_original_rims[1] = Ursus_lightyellow_rims;
+ 		Ursus_rim1_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
+
+		Ursus_original_rims = Ursus_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		Ursus_original_rims[1] = Ursus_lightyellow_rims;
+ 		Ursus_rim2_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
+
+		Ursus_original_rims = Ursus_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		Ursus_original_rims[1] = Ursus_lightyellow_rims;
+ 		Ursus_rim3_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
+
+		Ursus_original_rims = Ursus_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		Ursus_original_rims[1] = Ursus_lightyellow_rims;
+ 		Ursus_rim4_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
+	}
+
+	public void Ursus_BlackRims_On()
+	{
+		Ursus_original_rims = Ursus_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		Ursus_original_rims[1] = all_black_rims;
+ 		Ursus_rim1_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
+
+		Ursus_original_rims = Ursus_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		Ursus_original_rims[1] = all_black_rims;
+ 		Ursus_rim2_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
+
+		Ursus_original_rims = Ursus_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		Ursus_original_rims[1] = all_black_rims;
+ 		Ursus_rim3_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
+
+		Ursus_original_rims = Ursus_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		Ursus_original_rims[1] = all_black_rims;
+ 		Ursus_rim4_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
+	}
+
+	//----------JD ROOF----------------
+	public void JD_Roof_Off()
+	{
+		JD_Roof.SetActive(false);
+	}
+
+	public void JD_Roof_On()
+	{
+		JD_Roof.SetActive(true);
+	}
+
+	//----------JD GOLD RIMS----------------
+	public void JD_GoldRims_Off()
+	{
+		JD_original_rims = JD_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		JD_original_rims[1] = JD_grey_rims;
+ 		JD_rim1_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
+
+		JD_original_rims = JD_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		JD_original_rims[1] = JD_grey_rims;
+ 		JD_rim2_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
+
+		JD_original_rims = JD_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		JD_original_rims[1] = JD_grey_rims;
+ 		JD_rim3_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
+
+		JD_original_rims = JD_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		JD_original_rims[1] = JD_grey_rims;
+ 		JD_rim4_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
+	}
+
+	public void JD_GoldRims_On()
+	{
+		JD_original_rims = JD_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		JD_original_rims[1] = JD_gold_rims;
+ 		JD_rim1_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
+
+		JD_original_rims = JD_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		JD_original_rims[1] = JD_gold_rims;
+ 		JD_rim2_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
+
+		JD_original_rims = JD_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		JD_original_rims[1] = JD_gold_rims;
+ 		JD_rim3_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
+
+		JD_original_rims = JD_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		JD_original_rims[1] = JD_gold_rims;
+ 		JD_rim4_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
+	}
+
+	//----------CORNHARV ROOF----------------
+	public void CornHarv_Roof_Off()
+	{
+		CornHarv_Roof.SetActive(false);
+	}
+
+	public void CornHarv_Roof_On()
+	{
+		CornHarv_Roof.SetActive(true);
+	}
+
+	//----------CORNHARV HEADER----------------
+	public void CornHarv_Header_Off()
+	{
+		if (CornHarv_Header != null)
+		{
+			CornHarv_Header.SetActive(false);
+		}
+	}
+
+	public void CornHarv_Header_On()
+	{
+		if (CornHarv_Header != null)
+		{
+			CornHarv_Header.SetActive(true);
+		}
+	}
+
+	//----------CORNHARV BLACK RIMS----------------
+	public void CornHarv_BlackRims_Off()
+	{
+		CornHarv_original_rims = CornHarv_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		CornHarv_original_rims[1] = CornHarv_gold_rims;
+ 		CornHarv_rim1_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
+
+		CornHarv_original_rims = CornHarv_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		CornHarv_original_rims[1] = CornHarv_gold_rims;
+ 		CornHarv_rim2_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
+
+		CornHarv_original_rims = CornHarv_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		CornHarv_original_rims[1] = CornHarv_gold_rims;
+ 		CornHarv_rim3_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
+
+		CornHarv_original_rims = CornHarv_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		CornHarv_original_rims[1] = CornHarv_gold_rims;
+ 		CornHarv_rim4_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
+	}
+
+	public void CornHarv_BlackRims_On()
+	{
+		CornHarv_original_rims = CornHarv_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		CornHarv_original_rims[1] = all_black_rims;
+ 		CornHarv_rim1_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
+
+		CornHarv_original_rims = CornHarv_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		CornHarv_original_rims[1] = all_black_rims;
+ 		CornHarv_rim2_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
+
+		CornHarv_original_rims = CornHarv_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		CornHarv_original_rims[1] = all_black_rims;
+ 		CornHarv_rim3_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
+
+		CornHarv_original_rims = CornHarv_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		CornHarv_original_rims[1] = all_black_rims;
+ 		CornHarv_rim4_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
+	}
+
+	//----------BACKHOE ROOF----------------
+	public void Backhoe_Roof_Off()
+	{
+		Backhoe_Roof.SetActive(false);
+	}
+
+	public void Backhoe_Roof_On()
+	{
+		Backhoe_Roof.SetActive(true);
+	}
+
+	//----------BACKHOE BLACK RIMS----------------
+	public void Backhoe_BlackRims_Off()
+	{
+		Backhoe_original_rims = Backhoe_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		Backhoe_original_rims[1] = Backhoe_grey_rims;
+ 		Backhoe_rim1_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
+
+		Backhoe_original_rims = Backhoe_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		Backhoe_original_rims[1] = Backhoe_grey_rims;
+ 		Backhoe_rim2_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
+
+		Backhoe_original_rims = Backhoe_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		Backhoe_original_rims[1] = Backhoe_grey_rims;
+ 		Backhoe_rim3_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
+
+		Backhoe_original_rims = Backhoe_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		Backhoe_original_rims[1] = Backhoe_grey_rims;
+ 		Backhoe_rim4_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
+	}
+
+	public void Backhoe_BlackRims_On()
+	{
+		Backhoe_original_rims = Backhoe_rim1_Renderer.GetComponent<Renderer>().materials;
+ 		Backhoe_original_rims[1] = all_black_rims;
+ 		Backhoe_rim1_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
+
+		Backhoe_original_rims = Backhoe_rim2_Renderer.GetComponent<Renderer>().materials;
+ 		Backhoe_original_rims[1] = all_black_rims;
+ 		Backhoe_rim2_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
+
+		Backhoe_original_rims = Backhoe_rim3_Renderer.GetComponent<Renderer>().materials;
+ 		Backhoe_original_rims[1] = all_black_rims;
+ 		Backhoe_rim3_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
+
+		Backhoe_original_rims = Backhoe_rim4_Renderer.GetComponent<Renderer>().materials;
+ 		Backhoe_original_rims[1] = all_black_rims;
+ 		Backhoe_rim4_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
 	}
 
 	//--------------------------------

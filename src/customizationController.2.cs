@@ -24,6 +24,20 @@ public partial class customizationController : MonoBehaviour
 
 	public Renderer Bizon_roof_Renderer;
 
+	Material[] Bizon_original_rims;
+
+	public Renderer Bizon_rim1_Renderer;
+
+	public Renderer Bizon_rim2_Renderer;
+
+	public Renderer Bizon_rim3_Renderer;
+
+	public Renderer Bizon_rim4_Renderer;
+
+	public GameObject Bizon_Roof;
+
+	public GameObject Bizon_Header;
+
 
 
 	Material[] Ursus_body;
@@ -33,6 +47,18 @@ public partial class customizationController : MonoBehaviour
 	public Renderer Ursus_body_Renderer;
 
 	public Renderer Ursus_roof_Renderer;
+
+	Material[] Ursus_original_rims;
+
+	public Renderer Ursus_rim1_Renderer;
+
+	public Renderer Ursus_rim2_Renderer;
+
+	public Renderer Ursus_rim3_Renderer;
+
+	public Renderer Ursus_rim4_Renderer;
+
+	public GameObject Ursus_Roof;
 
 
 
@@ -58,6 +84,18 @@ public partial class customizationController : MonoBehaviour
 
 	public Renderer JD_sygnal_Renderer;
 
+	Material[] JD_original_rims;
+
+	public Renderer JD_rim1_Renderer;
+
+	public Renderer JD_rim2_Renderer;
+
+	public Renderer JD_rim3_Renderer;
+
+	public Renderer JD_rim4_Renderer;
+
+	public GameObject JD_Roof;
+
 
 
 	Material[] CornHarv_body;
@@ -75,6 +113,20 @@ public partial class customizationController : MonoBehaviour
 	public Renderer CornHarv_header_Renderer;
 
 	public Renderer CornHarv_nagarniacz_Renderer;
+
+	Material[] CornHarv_original_rims;
+
+	public Renderer CornHarv_rim1_Renderer;
+
+	public Renderer CornHarv_rim2_Renderer;
+
+	public Renderer CornHarv_rim3_Renderer;
+
+	public Renderer CornHarv_rim4_Renderer;
+
+	public GameObject CornHarv_Roof;
+
+	public GameObject CornHarv_Header;
 
 
 
@@ -102,9 +154,31 @@ public partial class customizationController : MonoBehaviour
 
 	public Renderer Backhoe_sygnal_Renderer;
 
+	Material[] Backhoe_original_rims;
+
+	public Renderer Backhoe_rim1_Renderer;
+
+	public Renderer Backhoe_rim2_Renderer;
+
+	public Renderer Backhoe_rim3_Renderer;
+
+	public Renderer Backhoe_rim4_Renderer;
+
+	public GameObject Backhoe_Roof;
+
 	Material[] Pickup_body;
 
 	public Renderer Pickup_body_Renderer;
+
+	Material[] Pickup_original_rims;
+
+	public Renderer Pickup_rim1_Renderer;
+
+	public Renderer Pickup_rim2_Renderer;
+
+	public Renderer Pickup_rim3_Renderer;
+
+	public Renderer Pickup_rim4_Renderer;
 
 
 	Material[] Modern_body;
@@ -115,11 +189,33 @@ public partial class customizationController : MonoBehaviour
 
 	public Renderer Modern_roof_Renderer;
 
+	Material[] Modern_original_rims;
+
+	public Renderer Modern_rim1_Renderer;
+
+	public Renderer Modern_rim2_Renderer;
+
+	public Renderer Modern_rim3_Renderer;
+
+	public Renderer Modern_rim4_Renderer;
+
+	public GameObject Modern_Roof;
+
 
 
 	Material[] Cabrio_body;
 
 	public Renderer Cabrio_body_Renderer;
+
+	Material[] Cabrio_original_rims;
+
+	public Renderer Cabrio_rim1_Renderer;
+
+	public Renderer Cabrio_rim2_Renderer;
+
+	public Renderer Cabrio_rim3_Renderer;
+
+	public Renderer Cabrio_rim4_Renderer;
 
 	Material[] Class_body;
 
@@ -137,6 +233,20 @@ public partial class customizationController : MonoBehaviour
 
 	public Renderer Class_nagarniacz_Renderer;
 
+	Material[] Class_original_rims;
+
+	public Renderer Class_rim1_Renderer;
+
+	public Renderer Class_rim2_Renderer;
+
+	public Renderer Class_rim3_Renderer;
+
+	public Renderer Class_rim4_Renderer;
+
+	public GameObject Class_Roof;
+
+	public GameObject Class_Header;
+
 	public Material _color_red;
 
 	public Material _color_yellow;
@@ -145,7 +255,78 @@ public partial class customizationController : MonoBehaviour
 
 	public Material _color_yellow_SF;
 
+	public Material _color_green;
+
+	public Material _color_pink;
+
+	public Material _color_dark;
+
+	public Material _color_darkblue;
+
+	public Material _color_lightblue;
+
+	public Material _color_green_SF;
+
+	public Material _color_pink_SF;
+
+	public Material _color_dark_SF;
+
+	public Material _color_darkblue_SF;
+
+	public Material _color_lightblue_SF;
+
+	public Material all_black_rims;
+
+	public Material Bizon_grey_rims;
+
+	public Material JD_gold_rims;
+
+	public Material JD_grey_rims;
+
+	public Material Backhoe_grey_rims;
+
+	public Material Pickup_gold_rims;
+
+	public Material Pickup_grey_rims;
+
+	public Material Modern_gold_rims;
+
+	public Material Modern_grey_rims;
+
+	public Material Cabrio_gold_rims;
+
+	public Material Cabrio_grey_rims;
+
+	public Material Class_darkred_rims;
+
 	public static customizationController Instance;
+
+	void Awake()
+	{
+		Instance = this;
+	}
+
+	// Shows again, as the garage opens, the paint and accessories saved for each vehicle.
+	void Start()
+	{
+		Color_Checker_Dodge();
+		Color_Checker_Hummer();
+		Color_Checker_Shelby();
+		Color_Checker_CornHarv();
+		Color_Checker_Backhoe();
+		Color_Checker_Pickup();
+		Color_Checker_Modern();
+		Color_Checker_Cabrio();
+		Color_Checker_Class();
+
+		Pickup_GoldRims_Start();
+		Modern_Roof_Start();
+		Modern_GoldRims_Start();
+		Cabrio_GoldRims_Start();
+		Class_Roof_Start();
+		Class_Header_Start();
+		Class_BlackRims_Start();
+	}
 
 	public void Color_Red_Custom()
 	{

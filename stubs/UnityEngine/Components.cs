@@ -21,6 +21,8 @@ namespace UnityEngine
 		public Texture mainTexture { get; set; }
 		public Color color { get; set; } = Color.white;
 		public Shader shader { get; set; }
+		public Vector2 mainTextureOffset { get; set; }
+		public void SetColor(string name, Color value) { if (name == "_Color") color = value; }
 	}
 
 	/// <summary>A blank renderer holds 20 blank material slots; the materials getter returns a copy, as Unity's does.</summary>
@@ -53,6 +55,7 @@ namespace UnityEngine
 		public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
 		public Color backgroundColor { get; set; }
 		public float farClipPlane { get; set; } = 1000;
+		public float nearClipPlane { get; set; } = 0.3f;
 		public float fieldOfView { get; set; } = 60;
 		public float[] layerCullDistances { get; set; } = new float[32];
 	}
@@ -151,6 +154,7 @@ namespace UnityEngine
 		public float drag { get; set; }
 		public float angularDrag { get; set; } = 0.05f;
 		public Vector3 centerOfMass { get; set; }
+		public void MoveRotation(Quaternion rot) => transform.rotation = rot;
 		public void AddForce(Vector3 force) => AddForce(force, ForceMode.Force);
 		public void AddForce(Vector3 force, ForceMode mode)
 		{

@@ -371,12 +371,8 @@ namespace UnityEngine
 			return AddComponent(go, type, true);
 		}
 
-		internal static Component BlankComponent(GameObject go, Type type)
-		{
-			if (type.IsAbstract || type == typeof(Transform)) return null;
-			if (typeof(MonoBehaviour).IsAssignableFrom(type) && !IsEngineType(type)) return (Component)SceneInstance(type);
-			return AddComponent(go, type, true);
-		}
+		internal static Component BlankComponent(GameObject go, Type type) =>
+			type.IsAbstract || type == typeof(Transform) ? null : AddComponent(go, type, true);
 
 		/// <summary>The scene's one instance of a game script, created and added once if the scene has none.</summary>
 		internal static Object SceneInstance(Type type)
@@ -425,6 +421,11 @@ namespace UnityEngine
 					f.SetValue(target, BlankValue(f.FieldType, f.Name, depth));
 		}
 
+		// An element of a list of game scripts is its own script on its own object, as each vehicle of a list is.
+		static object BlankElement(Type type, string name, int depth) =>
+			typeof(MonoBehaviour).IsAssignableFrom(type) && !IsEngineType(type) && !type.IsAbstract
+				? AddComponent(Blank(name, null), type, true) : BlankValue(type, name, depth);
+
 		static object BlankValue(Type type, string name, int depth)
 		{
 			if (type == typeof(string)) return "";
@@ -432,14 +433,14 @@ namespace UnityEngine
 			{
 				Type e = type.GetElementType();
 				Array a = Array.CreateInstance(e, BlankCount);
-				if (!e.IsValueType) for (int i = 0; i < BlankCount; i++) a.SetValue(BlankValue(e, name + "[" + i + "]", depth), i);
+				if (!e.IsValueType) for (int i = 0; i < BlankCount; i++) a.SetValue(BlankElement(e, name + "[" + i + "]", depth), i);
 				return a;
 			}
 			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
 			{
 				Type e = type.GetGenericArguments()[0];
 				IList list = (IList)Activator.CreateInstance(type);
-				for (int i = 0; i < BlankCount; i++) list.Add(e.IsValueType ? Activator.CreateInstance(e) : BlankValue(e, name + "[" + i + "]", depth));
+				for (int i = 0; i < BlankCount; i++) list.Add(e.IsValueType ? Activator.CreateInstance(e) : BlankElement(e, name + "[" + i + "]", depth));
 				return list;
 			}
 			if (type == typeof(GameObject)) return Blank(name, null);

@@ -140,6 +140,8 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
+		public Component[] GetComponentsInChildren(Type type) =>
+			transform.Walk().Where(t => t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.components.Where(c => type.IsInstanceOfType(c) && !c.destroyed)).ToArray();
 		public void SendMessage(string methodName) => owner.SendMessage(methodName);
 		public void SendMessage(string methodName, object value) => owner.SendMessage(methodName, value);
 	}

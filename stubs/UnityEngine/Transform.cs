@@ -71,9 +71,11 @@ namespace UnityEngine
 
 		public void Translate(Vector3 t) => Translate(t, Space.Self);
 		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z), Space.Self);
+		public void Translate(float x, float y, float z, Space space) => Translate(new Vector3(x, y, z), space);
 		public void Translate(Vector3 t, Space space) => position += space == Space.Self ? TransformDirection(t) : t;
 		public void Rotate(Vector3 euler) => Rotate(euler, Space.Self);
 		public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z), Space.Self);
+		public void Rotate(float x, float y, float z, Space space) => Rotate(new Vector3(x, y, z), space);
 		public void Rotate(Vector3 euler, Space space)
 		{
 			Quaternion q = Quaternion.Euler(euler);
