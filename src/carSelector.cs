@@ -483,7 +483,7 @@ public class carSelector : MonoBehaviour {
         }
         else if (car_number == 5)  //Backhoe
         {
-            buyPanel_vehicleName.GetComponent<Text>().text = "解锁\n\n<color=white>黑色轮圈!</color>";
+            buyPanel_vehicleName.GetComponent<Text>().text = "解锁\n\n<color=white>挖掘机!</color>";
         }
         else if (car_number == 6)  //JD
         {

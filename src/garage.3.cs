@@ -478,7 +478,7 @@ public partial class garage : MonoBehaviour
 			button_Backhoe_roof_off.SetActive (false);
 		}
 
-		if (PlayerPrefs.HasKey ("Backhoe_BlackRims_On")) {
+		if (PlayerPrefs.HasKey ("BlackRims_Backhoe_On")) {
 			//gold rims
 			button_Backhoe_blackrims_on.SetActive (true);
 			button_Backhoe_blackrims_off.SetActive (false);

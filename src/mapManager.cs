@@ -597,7 +597,7 @@ public class mapManager : MonoBehaviour {
 		buttonPetsPosition.y -= 20f;
 		pausePanel.transform.Find ("buttonsPause").Find ("pets button2").localPosition = buttonPetsPosition;
 
-		pause_farmscore_txt.GetComponent<Text> ().text = PlayerPrefs.GetInt ("SaveFarmScore").ToString ("f0") + " 公里";
+		pause_farmscore_txt.GetComponent<Text> ().text = PlayerPrefs.GetInt ("SaveFarmScore").ToString ("f0") + " 公斤";
 		pause_eggscore_txt.GetComponent<Text> ().text = PlayerPrefs.GetInt ("SaveEggScore").ToString ("f0");
 		pause_oilscore_txt.GetComponent<Text> ().text = PlayerPrefs.GetInt ("SaveOilScore").ToString ("f0");
 

@@ -55,8 +55,8 @@ public class petSelector : MonoBehaviour
 		this.defaultCam.SetActive(true);
 		this.petCamObj.SetActive(false);
 		this.petCam.transform.position = this.startPetCamPos;
-		this.leftRightButtonHandler();
 		this.pet_number = 1;
+		this.leftRightButtonHandler();
 	}
 
 	public void CamPets_On()
@@ -64,8 +64,8 @@ public class petSelector : MonoBehaviour
 		this.defaultCam.SetActive(false);
 		this.petCamObj.SetActive(true);
 		this.petCam.transform.position = this.startPetCamPos;
-		this.leftRightButtonHandler();
 		this.pet_number = 1;
+		this.leftRightButtonHandler();
 	}
 
 	private void leftRightButtonHandler()

@@ -626,7 +626,7 @@ public class skinsController : MonoBehaviour
                 race_unlock_text.SetActive(true);
                 race_unlock_text.GetComponent<Outline>().enabled = false;
                 race_unlock_text.GetComponent<Text>().resizeTextForBestFit = false;
-                race_unlock_text.GetComponent<Text>().text = "<size=17>或者\n\n在驾驶模式中驾驶4公里</size>";
+                race_unlock_text.GetComponent<Text>().text = "<size=17>或者\n\n在驾驶模式中驾驶2.5公里</size>";
             }
 
         }
@@ -694,7 +694,7 @@ public class skinsController : MonoBehaviour
                 race_unlock_text.SetActive(true);
                 race_unlock_text.GetComponent<Outline>().enabled = false;
                 race_unlock_text.GetComponent<Text>().resizeTextForBestFit = false;
-                race_unlock_text.GetComponent<Text>().text = "<size=17>或者\n\n在驾驶模式中驾驶2.5公里</size>";
+                race_unlock_text.GetComponent<Text>().text = "<size=17>或者\n\n在驾驶模式中驾驶4公里</size>";
             }
 
         }
