@@ -29,7 +29,10 @@ public static class Player
 	}
 
 	/// <summary>Loads the scene, adds each script on its own object (unless the scene holds it already) and runs the first frame.</summary>
-	public static void Start(string scene, string scripts)
+	public static void Start(string scene, string scripts) => Start(scene, scripts, null);
+
+	/// <summary>As Start; sceneValues runs before the first frame, where the scene's own values would be set.</summary>
+	public static void Start(string scene, string scripts, Action sceneValues)
 	{
 		Engine.Reset(scene);
 		Engine.Mark();
@@ -38,6 +41,7 @@ public static class Player
 			Type type = Script(name);
 			if (Resources.FindObjectsOfTypeAll(type).Length == 0) Engine.AddScript(type);
 		}
+		sceneValues?.Invoke();
 		Engine.Step();
 	}
 
@@ -78,7 +82,7 @@ public static class Player
 		.Select(Assembly.Load).ToArray();
 
 	public static Type Script(string name) =>
-		Game.Select(a => a.GetType(name)).FirstOrDefault(t => t != null && typeof(Component).IsAssignableFrom(t))
+		Game.SelectMany(a => a.GetTypes()).FirstOrDefault(t => (t.Name == name || t.FullName == name) && typeof(Component).IsAssignableFrom(t))
 		?? throw new ArgumentException("no script named " + name);
 
 	/// <summary>The scene's instance of a script, added once if the scene has none.</summary>

@@ -9,7 +9,10 @@ using Xunit;
 static class Game
 {
 	/// <summary>Sets the saved keys (int, float or string values), then starts the scene with the scripts.</summary>
-	public static void Start(string scene, string scripts, params (string key, object value)[] saved)
+	public static void Start(string scene, string scripts, params (string key, object value)[] saved) => Start(scene, scripts, null, saved);
+
+	/// <summary>As Start; sceneValues sets, before the first frame, values the scene would hold.</summary>
+	public static void Start(string scene, string scripts, System.Action sceneValues, params (string key, object value)[] saved)
 	{
 		PlayerPrefs.DeleteAll();
 		foreach (var (key, value) in saved)
@@ -18,7 +21,7 @@ static class Game
 			else if (value is float f) PlayerPrefs.SetFloat(key, f);
 			else PlayerPrefs.SetString(key, (string)value);
 		}
-		Player.Start(scene, scripts);
+		Player.Start(scene, scripts, sceneValues);
 	}
 
 	public static void Act(params string[] actions)

@@ -48,6 +48,11 @@ namespace UnityEngine
 		/// <summary>Starts a new world: no objects, time 0, PlayerPrefs kept as they are.</summary>
 		public static void Reset(string scene)
 		{
+			foreach (GameObject go in objects)
+			{
+				go.destroyed = true;
+				foreach (Component c in go.components) c.destroyed = true;
+			}
 			objects = new List<GameObject>();
 			coroutines = new List<Coroutine>();
 			invokes = new List<(MonoBehaviour, string, float, float)>();
@@ -477,6 +482,7 @@ namespace UnityEngine
 			foreach (GameObject go in Objects)
 			{
 				go.shownAtMark = go.activeSelf;
+				go.activeSet = false;
 				foreach (UI.Text t in go.components.OfType<UI.Text>()) t.textAtMark = t.text;
 			}
 		}
@@ -487,7 +493,8 @@ namespace UnityEngine
 			var lines = PlayerPrefs.Changes();
 			foreach (GameObject go in Objects.ToList())
 			{
-				if (go.shownAtMark.HasValue && go.shownAtMark != go.activeSelf) lines.Add((go.activeSelf ? "shown " : "hidden ") + PathOf(go.transform));
+				// A blank object's state before the game first set it is not known, so once set it is told.
+				if (go.blank ? go.activeSet : go.shownAtMark.HasValue && go.shownAtMark != go.activeSelf) lines.Add((go.activeSelf ? "shown " : "hidden ") + PathOf(go.transform));
 				foreach (UI.Text t in go.components.OfType<UI.Text>())
 					if ((t.textAtMark ?? "") != t.text) lines.Add("text " + PathOf(go.transform) + ": \"" + t.text + "\"");
 			}

@@ -65,7 +65,7 @@ namespace UnityEngine
 		/// <summary>Stands in for an object of the scene that is not in the repository (see Engine).</summary>
 		internal bool blank;
 		internal bool? shownAtMark;
-		bool activeSet;
+		internal bool activeSet;
 		string tagName = "Untagged";
 
 		public GameObject() : this("New Game Object") { }
@@ -88,9 +88,7 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
-			// A blank object's state before the script first sets it is not known: the first call counts as a change.
-			if (blank && !activeSet && Engine.marked) shownAtMark = !value;
-			activeSet = true;
+			if (Engine.marked) activeSet = true;
 			if (activeSelfState == value || destroyed) return;
 			bool wasLive = activeInHierarchy;
 			activeSelfState = value;

@@ -166,7 +166,7 @@ namespace UnityEngine
 		public static void LogError(object message) => Engine.Print("error", message?.ToString() ?? "Null");
 		public static void LogException(Exception ex)
 		{
-			string where = ex.StackTrace?.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => !l.Contains(" UnityEngine.")) ?? "";
+			string where = ex.StackTrace?.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => !l.StartsWith("at System.") && !l.StartsWith("at UnityEngine.")) ?? "";
 			Engine.Print("exception", ex.GetType().Name + ": " + ex.Message + " " + where);
 		}
 	}

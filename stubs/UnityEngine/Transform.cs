@@ -17,7 +17,12 @@ namespace UnityEngine
 		public Transform parent { get => parentTransform; set => SetParent(value, true); }
 		public Transform root => parentTransform == null ? this : parentTransform.root;
 		public int childCount => children.Count;
-		public Transform GetChild(int index) => children[index];
+		/// <summary>A blank object that has fewer children gets blank ones, as Find gives a blank object.</summary>
+		public Transform GetChild(int index)
+		{
+			while (gameObject.blank && children.Count <= index) Engine.Blank("child " + children.Count, null).transform.SetParent(this, false);
+			return children[index];
+		}
 		public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
 		internal IEnumerable<Transform> Walk()
 		{
