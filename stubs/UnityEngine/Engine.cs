@@ -376,8 +376,14 @@ namespace UnityEngine
 			return AddComponent(go, type, true);
 		}
 
-		internal static Component BlankComponent(GameObject go, Type type) =>
-			type.IsAbstract || type == typeof(Transform) ? null : AddComponent(go, type, true);
+		/// <summary>What GetComponent finds on a blank object: an engine component is added to it; a game script
+		/// is the scene's one instance, as a field typed as one is.</summary>
+		internal static Component BlankComponent(GameObject go, Type type)
+		{
+			if (type.IsAbstract || type == typeof(Transform)) return null;
+			if (typeof(MonoBehaviour).IsAssignableFrom(type) && !IsEngineType(type)) return (Component)SceneInstance(type);
+			return AddComponent(go, type, true);
+		}
 
 		/// <summary>The scene's one instance of a game script, created and added once if the scene has none.</summary>
 		internal static Object SceneInstance(Type type)
