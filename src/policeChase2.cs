@@ -1,41 +1,18 @@
 /*
- * A police car that chases the driven vehicle, keeping behind it, until a barrel's police case ends
- * it (CarDestroy2): the car stops, its explosion shows and the car is removed three seconds later.
+ * A second police car, chasing and ended as policeChase is; a barrel's police case 2 ends it
+ * with CarDestroy2.
  */
-using UnityEngine;
-
-public class policeChase2 : MonoBehaviour
+public class policeChase2 : policeChase
 {
-	public static policeChase2 Instance;
-
-	public float chaseSpeed = 30f;
-	public float followDistance = 15f;
-	public GameObject explosionParticle;
-	public AudioSource explosionSound;
-
-	private bool destroyed;
+	public static new policeChase2 Instance;
 
 	void Awake()
 	{
 		Instance = this;
 	}
 
-	void Update()
-	{
-		if (destroyed)
-		{
-			return;
-		}
-		Transform car = VehicleControl.Instance.transform;
-		transform.position = Vector3.MoveTowards(transform.position, car.position - car.forward * followDistance, chaseSpeed * Time.deltaTime);
-		transform.LookAt(car);
-	}
-
 	public void CarDestroy2()
 	{
-		destroyed = true;
-		explosionParticle.SetActive(true);
-		explosionSound.Play();
-		Destroy(gameObject, 3f);
+		CarDestroy();
 	}
 }

@@ -62,4 +62,30 @@ public class SceneryTests
 		Game.Act("childDestroyer.Destroy_Childs");
 		Assert.Equal(0, d.transform.childCount);
 	}
+
+	[Theory]
+	[InlineData(270f, 1)]
+	[InlineData(90f, -1)]
+	public void V1_RoadTextureScrollsWithTheCarsSpeedAndHeading(float heading, int direction)
+	{
+		Game.Start("Desert", "ScrollTexture");
+		ScrollTexture road = Game.Get<ScrollTexture>();
+		road._vehicleControl.transform.eulerAngles = new Vector3(0, heading, 0);
+		road._vehicleControl.accelFwd = 1;
+		Game.Act("wait:2");
+		Assert.Equal(road._vehicleControl.speed, ScrollTexture.bikeSpeedScroll);
+		Assert.Equal(direction, System.Math.Sign(road.materials[3].mainTextureOffset.x));
+	}
+
+	[Theory]
+	[InlineData(1, true)]
+	[InlineData(0, false)]
+	public void V1_TrafficHarvesterGetsItsSecondColourAtRandom(int seed, bool recoloured)
+	{
+		Random.InitState(seed);
+		Game.Start("Desert", "color_harvester_traffic");
+		color_harvester_traffic harvester = Game.Get<color_harvester_traffic>();
+		Assert.Equal(recoloured, harvester.Class_body_Renderer.materials[0] == harvester.harv_2nd_color);
+	}
 }
+
