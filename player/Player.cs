@@ -17,6 +17,9 @@ public static class Player
 			Console.Error.WriteLine("usage: player SCENE SCRIPT[,SCRIPT...] [Script.Method[:arg] | key:NAME | wait:SECONDS | touch:Script:TAG | hit:Script:TAG ...]");
 			return 2;
 		}
+		// The game's saves: kept in playerprefs.txt here unless the setting names another file.
+		if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE")))
+			Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", "playerprefs.txt");
 		Engine.Output += Console.WriteLine;
 		Start(args[0], args[1]);
 		foreach (string action in args.Skip(2))
