@@ -6,7 +6,7 @@
  * forward axis and turns with the steering, and gear and engine RPM follow the speed. Instance is
  * the vehicle being driven, the one enabled last. BikeAnimation sets crash when the vehicle hits
  * an obstacle in a race, where nothing else ends the run: the first frame of a crash ends it
- * through Manager.Crash and turns the camera to its crash view.
+ * through Manager.Crash.
  */
 using System.Collections.Generic;
 using UnityEngine;
@@ -120,10 +120,6 @@ public class VehicleControl : MonoBehaviour
 			if (Manager.Instance && !Manager.gameOver)
 			{
 				Manager.Instance.Crash();
-				if (VehicleCamera.Instance)
-				{
-					VehicleCamera.Instance.CameraCrash();
-				}
 			}
 		}
 		else if (!crash)

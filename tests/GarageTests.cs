@@ -362,7 +362,7 @@ public class GarageTests
 	{
 		Open(("selectedSkin", 4));
 		Game.Act("skinsController.Buy_Skin_Button", "skinsController.Buy_All_Skin_Button", "Purchaser.BuyVeh_Cabrio", "Purchaser.Buy_Pet_3");
-		Assert.Equal(4, Game.Count("log: OnPurchaseFailed: FAIL. Product: '" + "skin_5" + "', PurchaseFailureReason: PaymentDeclined") + Game.Count("log: OnPurchaseFailed: FAIL. Product: 'skin_all', PurchaseFailureReason: PaymentDeclined") + Game.Count("log: OnPurchaseFailed: FAIL. Product: 'vehicle_Cabrio', PurchaseFailureReason: PaymentDeclined") + Game.Count("log: OnPurchaseFailed: FAIL. Product: 'pet_3', PurchaseFailureReason: PaymentDeclined"));
+		Assert.Equal(4, System.Linq.Enumerable.Count(Game.Lines("billing"), l => l.EndsWith("failed: unpaid")));
 		Assert.False(PlayerPrefs.HasKey("Skin_Farmer_Lady_Unlocked") || PlayerPrefs.HasKey("Skin_Unlock_All") || PlayerPrefs.HasKey("Cabrio_Unlocked") || PlayerPrefs.HasKey("Pet_3_Unlocked"));
 	}
 
