@@ -235,7 +235,7 @@ namespace UnityEngine
 			go.components.Add(c);
 			if (c is MonoBehaviour b)
 			{
-				if (fill && !IsEngineType(type)) Fill(b, 0);
+				if (fill && IsGameScript(type)) Fill(b, 0);
 				if (go.activeInHierarchy) Awaken(b);
 			}
 			return c;
@@ -276,11 +276,12 @@ namespace UnityEngine
 			Type type = target.GetType();
 			if (!methods.TryGetValue((type, name + n), out MethodInfo m))
 			{
+				// The most derived one, with the argument or else without it, as Unity looks them up.
 				for (Type t = type; t != null && m == null; t = t.BaseType)
-					m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-						.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == n)
-						?? (n == 0 ? null : t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-							.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == 0));
+				{
+					var named = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(x => x.Name == name);
+					m = named.FirstOrDefault(x => x.GetParameters().Length == n) ?? named.FirstOrDefault(x => x.GetParameters().Length == 0);
+				}
 				methods[(type, name + n)] = m;
 			}
 			if (m == null) return null;
@@ -365,6 +366,7 @@ namespace UnityEngine
 		// ---- placeholders for the scenes that are not in the repository ----
 
 		internal static bool IsEngineType(Type t) => t.Assembly == typeof(Object).Assembly;
+		static bool IsGameScript(Type t) => typeof(MonoBehaviour).IsAssignableFrom(t) && !IsEngineType(t) && !t.IsAbstract;
 
 		/// <summary>A new blank object, named and tagged, at the root of the scene.</summary>
 		public static GameObject Blank(string name, string tag) => new GameObject(name) { blank = true, tag = tag ?? "Untagged" };
@@ -381,15 +383,13 @@ namespace UnityEngine
 		internal static Component BlankComponent(GameObject go, Type type)
 		{
 			if (type.IsAbstract || type == typeof(Transform)) return null;
-			if (typeof(MonoBehaviour).IsAssignableFrom(type) && !IsEngineType(type)) return (Component)SceneInstance(type);
-			return AddComponent(go, type, true);
+			return IsGameScript(type) ? (Component)SceneInstance(type) : AddComponent(go, type, true);
 		}
 
 		/// <summary>The scene's one instance of a game script, created and added once if the scene has none.</summary>
 		internal static Object SceneInstance(Type type)
 		{
-			if (!typeof(MonoBehaviour).IsAssignableFrom(type) || IsEngineType(type) || type.IsAbstract) return null;
-			return Find(type, true).FirstOrDefault() ?? AddScript(type);
+			return IsGameScript(type) ? Find(type, true).FirstOrDefault() ?? AddScript(type) : null;
 		}
 
 		internal static IEnumerable<Object> Find(Type type, bool includeInactive) =>
@@ -434,8 +434,7 @@ namespace UnityEngine
 
 		// An element of a list of game scripts is its own script on its own object, as each vehicle of a list is.
 		static object BlankElement(Type type, string name, int depth) =>
-			typeof(MonoBehaviour).IsAssignableFrom(type) && !IsEngineType(type) && !type.IsAbstract
-				? AddComponent(Blank(name, null), type, true) : BlankValue(type, name, depth);
+			IsGameScript(type) ? AddComponent(Blank(name, null), type, true) : BlankValue(type, name, depth);
 
 		static object BlankValue(Type type, string name, int depth)
 		{
@@ -456,11 +455,8 @@ namespace UnityEngine
 			}
 			if (type == typeof(GameObject)) return Blank(name, null);
 			if (type == typeof(Transform)) return Blank(name, null).transform;
-			if (typeof(Component).IsAssignableFrom(type))
-			{
-				if (typeof(MonoBehaviour).IsAssignableFrom(type) && !IsEngineType(type)) return SceneInstance(type);
-				return type.IsAbstract ? null : AddComponent(Blank(name, null), type, true);
-			}
+			if (IsGameScript(type)) return SceneInstance(type);
+			if (typeof(Component).IsAssignableFrom(type)) return type.IsAbstract ? null : AddComponent(Blank(name, null), type, true);
 			if (typeof(Object).IsAssignableFrom(type))
 			{
 				if (type.IsAbstract || type == typeof(Object)) return null;
