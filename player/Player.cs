@@ -31,11 +31,9 @@ public static class Player
 		return 0;
 	}
 
-	/// <summary>Loads the scene, adds each script on its own object (unless the scene holds it already) and runs the first frame.</summary>
-	public static void Start(string scene, string scripts) => Start(scene, scripts, null);
-
-	/// <summary>As Start; sceneValues runs before the first frame, where the scene's own values would be set.</summary>
-	public static void Start(string scene, string scripts, Action sceneValues)
+	/// <summary>Loads the scene, adds each script on its own object (unless the scene holds it already) and runs the
+	/// first frame; sceneValues runs before it, where the scene's own values would be set.</summary>
+	public static void Start(string scene, string scripts, Action sceneValues = null)
 	{
 		Engine.Reset(scene);
 		Engine.Mark();
