@@ -15,7 +15,5 @@ namespace Firebase.Analytics
 			Engine.Print("analytics", "event " + name + " " + parameterName + "=" + parameterValue);
 		public static void LogEvent(string name, string parameterName, double parameterValue) =>
 			Engine.Print("analytics", "event " + name + " " + parameterName + "=" + parameterValue);
-		public static void LogEvent(string name, string parameterName, string parameterValue) =>
-			Engine.Print("analytics", "event " + name + " " + parameterName + "=" + parameterValue);
 	}
 }

@@ -29,8 +29,8 @@ namespace UnityEngine
 		}
 
 		static readonly LocalUser user = new LocalUser();
-		public static readonly Dictionary<string, long> Leaderboards = new Dictionary<string, long>();
-		public static readonly Dictionary<string, double> Achievements = new Dictionary<string, double>();
+		static readonly Dictionary<string, long> Leaderboards = new Dictionary<string, long>();
+		static readonly Dictionary<string, double> Achievements = new Dictionary<string, double>();
 
 		public static ILocalUser localUser => user;
 

@@ -6,8 +6,6 @@ using System.Linq;
 namespace UnityEngine
 {
 	public class Texture : Object { }
-	public class Texture2D : Texture { }
-	public class Sprite : Object { }
 	public class Mesh : Object { }
 	public class Shader : Object
 	{
@@ -40,11 +38,6 @@ namespace UnityEngine
 	{
 		public Mesh sharedMesh { get; set; }
 	}
-	public class MeshFilter : Component
-	{
-		public Mesh sharedMesh { get; set; }
-		public Mesh mesh { get => sharedMesh; set => sharedMesh = value; }
-	}
 
 	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 
@@ -56,51 +49,34 @@ namespace UnityEngine
 		public Color backgroundColor { get; set; }
 		public float farClipPlane { get; set; } = 1000;
 		public float nearClipPlane { get; set; } = 0.3f;
-		public float fieldOfView { get; set; } = 60;
 		public float[] layerCullDistances { get; set; } = new float[32];
 	}
 
-	public enum LightType { Spot, Directional, Point }
 	public class Light : Behaviour
 	{
 		public float intensity { get; set; } = 1;
 		public Color color { get; set; } = Color.white;
 	}
 
-	public class AudioClip : Object
-	{
-		public float length { get; set; }
-	}
+	public class AudioClip : Object { }
 
 	/// <summary>Knows what it played; each sound is printed.</summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1;
-		public float pitch { get; set; } = 1;
-		public bool mute { get; set; }
-		public bool loop { get; set; }
 		public bool playOnAwake { get; set; } = true;
 		public bool isPlaying { get; private set; }
-		public readonly List<string> Played = new List<string>();
-
-		void Sound(AudioClip c)
-		{
-			string what = (c ? c.name : "(no clip)") + " on " + Engine.PathOf(transform);
-			Played.Add(c ? c.name : "");
-			Engine.Print("sound", what);
-		}
+		void Sound(AudioClip c) => Engine.Print("sound", (c ? c.name : "(no clip)") + " on " + Engine.PathOf(transform));
 		public void Play() { isPlaying = true; Sound(clip); }
 		public void PlayOneShot(AudioClip c) => Sound(c);
 		public void PlayOneShot(AudioClip c, float volumeScale) => Sound(c);
 		public void Stop() => isPlaying = false;
-		public void Pause() => isPlaying = false;
 	}
 
 	public class AudioListener : Behaviour
 	{
 		public static float volume { get; set; } = 1;
-		public static bool pause { get; set; }
 	}
 
 	public enum AvatarIKGoal { LeftFoot, RightFoot, LeftHand, RightHand }
@@ -115,8 +91,6 @@ namespace UnityEngine
 		public void SetBool(string name, bool value) => Parameters[name] = value;
 		public bool GetBool(string name) => Parameters.TryGetValue(name, out object v) && v is bool b && b;
 		public void SetFloat(string name, float value) => Parameters[name] = value;
-		public float GetFloat(string name) => Parameters.TryGetValue(name, out object v) && v is float f ? f : 0;
-		public void SetInteger(string name, int value) => Parameters[name] = value;
 		public void SetTrigger(string name) => Parameters[name] = "trigger";
 		public void Play(string state) => State = state;
 		public void Play(string state, int layer) => State = state;
@@ -127,20 +101,7 @@ namespace UnityEngine
 		public void SetIKRotation(AvatarIKGoal goal, Quaternion value) { }
 	}
 
-	public class Animation : Behaviour
-	{
-		public string State { get; private set; } = "";
-		public bool Play() => true;
-		public bool Play(string state) { State = state; return true; }
-		public void CrossFade(string state) => State = state;
-	}
-
-	public class ParticleSystem : Component
-	{
-		public bool isPlaying { get; private set; }
-		public void Play() => isPlaying = true;
-		public void Stop() => isPlaying = false;
-	}
+	public class Animation : Behaviour { }
 
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
@@ -149,17 +110,14 @@ namespace UnityEngine
 		public Vector3 velocity { get; set; }
 		public Vector3 angularVelocity { get; set; }
 		public bool isKinematic { get; set; }
-		public bool useGravity { get; set; } = true;
-		public float mass { get; set; } = 1;
 		public float drag { get; set; }
 		public float angularDrag { get; set; } = 0.05f;
-		public Vector3 centerOfMass { get; set; }
 		public void MoveRotation(Quaternion rot) => transform.rotation = rot;
 		public void AddForce(Vector3 force) => AddForce(force, ForceMode.Force);
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
 			if (isKinematic) return;
-			velocity += mode == ForceMode.Impulse ? force / mass : mode == ForceMode.VelocityChange ? force : force / mass * Time.fixedDeltaTime;
+			velocity += mode == ForceMode.Impulse || mode == ForceMode.VelocityChange ? force : force * Time.fixedDeltaTime;
 		}
 		public void AddExplosionForce(float force, Vector3 position, float radius, float upwardsModifier)
 		{
@@ -172,17 +130,12 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
-		public Rigidbody attachedRigidbody => GetComponent<Rigidbody>();
 	}
 	public class BoxCollider : Collider
 	{
 		public Vector3 size { get; set; } = Vector3.one;
 		public Vector3 center { get; set; }
 	}
-	public class MeshCollider : Collider { }
-
-	public struct WheelHit { public Vector3 point; public Collider collider; }
 	public class WheelCollider : Collider
 	{
 		public float motorTorque { get; set; }
@@ -197,7 +150,6 @@ namespace UnityEngine
 		public Rigidbody connectedBody { get; set; }
 	}
 	public class ConfigurableJoint : Joint { }
-	public class HingeJoint : Joint { }
 
 	/// <summary>A contact as the host delivers it in OnCollisionEnter / Exit.</summary>
 	public class Collision
@@ -205,14 +157,10 @@ namespace UnityEngine
 		public Collision(GameObject other) { gameObject = other; }
 		public GameObject gameObject { get; }
 		public Transform transform => gameObject.transform;
-		public Collider collider => gameObject.GetComponent<Collider>();
-		public Rigidbody rigidbody => gameObject.GetComponent<Rigidbody>();
-		public Vector3 relativeVelocity { get; set; }
 	}
 
 	public class TextMesh : Component
 	{
 		public string text { get; set; } = "";
-		public Color color { get; set; } = Color.white;
 	}
 }

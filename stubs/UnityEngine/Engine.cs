@@ -26,7 +26,7 @@ namespace UnityEngine
 		static AsyncOperation pendingLoad;
 		static float fixedTime;
 		internal static bool marked;
-		internal static float time, unscaledTime, levelStart;
+		internal static float time, levelStart;
 		internal static int frame;
 
 		/// <summary>Every line the engine and the stand-ins print: logs, scenes asked, sounds, analytics events.</summary>
@@ -60,7 +60,7 @@ namespace UnityEngine
 			keysDown.Clear(); keysHeld.Clear();
 			Lines.Clear(); ScenesAsked.Clear();
 			pendingScene = null; pendingLoad = null;
-			time = unscaledTime = levelStart = fixedTime = 0; frame = 0;
+			time = levelStart = fixedTime = 0; frame = 0;
 			Time.timeScale = 1;
 			marked = false;
 			QuitRequested = false;
@@ -80,11 +80,7 @@ namespace UnityEngine
 		/// <summary>Runs one frame of 1/60 s.</summary>
 		public static void Step()
 		{
-			if (frame > 0)
-			{
-				time += FrameTime * Time.timeScale;
-				unscaledTime += FrameTime;
-			}
+			if (frame > 0) time += FrameTime * Time.timeScale;
 			frame++;
 			keysDown.RemoveWhere(k => !keysHeld.Contains(k));
 			keysHeld.Clear();
@@ -143,7 +139,6 @@ namespace UnityEngine
 			switch (co.waiting)
 			{
 				case WaitForSeconds _: return time + 1e-5f >= co.resumeAt;
-				case WaitForSecondsRealtime _: return unscaledTime + 1e-5f >= co.resumeAt;
 				case Coroutine c: return c.done;
 				case AsyncOperation a: return a.isDone;
 				case CustomYieldInstruction c: return !c.keepWaiting;
@@ -163,7 +158,7 @@ namespace UnityEngine
 				object y = top.Current;
 				if (y is IEnumerator nested) { co.stack.Push(nested); continue; }
 				co.waiting = y;
-				co.resumeAt = y is WaitForSeconds w ? time + w.seconds : y is WaitForSecondsRealtime r ? unscaledTime + r.seconds : frame;
+				co.resumeAt = y is WaitForSeconds w ? time + w.seconds : frame;
 				return;
 			}
 			co.done = true;
@@ -179,9 +174,9 @@ namespace UnityEngine
 			return co;
 		}
 
-		internal static void StopCoroutine(MonoBehaviour owner, object which)
+		static void StopCoroutines(MonoBehaviour owner)
 		{
-			foreach (Coroutine co in coroutines.Where(c => c.owner == owner && (which == null || c == which || c.stack.Contains(which))).ToList())
+			foreach (Coroutine co in coroutines.Where(c => c.owner == owner).ToList())
 			{
 				co.done = true;
 				coroutines.Remove(co);
@@ -192,7 +187,6 @@ namespace UnityEngine
 			invokes.Add((owner, method, time + Math.Max(0, delay), repeat));
 		internal static void CancelInvoke(MonoBehaviour owner, string method) =>
 			invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-		internal static bool IsInvoking(MonoBehaviour owner, string method) => invokes.Any(i => i.owner == owner && i.method == method);
 
 		// ---- input and scenes ----
 
@@ -217,7 +211,7 @@ namespace UnityEngine
 			}
 			if (pendingScene != null)
 			{
-				foreach (GameObject go in objects.Where(o => !o.destroyed && o.transform.parent == null && !o.keepOnLoad).ToList()) DestroyNow(go);
+				foreach (GameObject go in objects.Where(o => !o.destroyed && o.transform.parent == null).ToList()) DestroyNow(go);
 				ActiveScene = pendingScene;
 				levelStart = time;
 				pendingLoad.isDone = true;
@@ -262,7 +256,7 @@ namespace UnityEngine
 					else if (b.awoken && b.enabled)
 					{
 						Message(b, "OnDisable", null);
-						StopCoroutine(b, null);
+						StopCoroutines(b);
 					}
 				}
 			}
@@ -318,7 +312,7 @@ namespace UnityEngine
 			{
 				if (live && b.enabled) Message(b, "OnDisable", null);
 				Message(b, "OnDestroy", null);
-				StopCoroutine(b, null);
+				StopCoroutines(b);
 				CancelInvoke(b, null);
 			}
 			c.destroyed = true;

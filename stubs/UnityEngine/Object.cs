@@ -14,7 +14,6 @@ namespace UnityEngine
 		internal bool destroyed;
 
 		public virtual string name { get => objectName ?? ""; set => objectName = value; }
-		public int GetInstanceID() => id;
 		internal Object Copy()
 		{
 			Object o = (Object)MemberwiseClone();
@@ -33,12 +32,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) => Destroy(obj, 0);
 		public static void Destroy(Object obj, float t) { if (obj) Engine.Destroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
-		public static void DontDestroyOnLoad(Object obj)
-		{
-			GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-			if (go) go.transform.root.gameObject.keepOnLoad = true;
-		}
 
 		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original, null);
 		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Engine.Clone(original, parent);
@@ -61,7 +54,6 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfState = true;
-		internal bool keepOnLoad;
 		/// <summary>Stands in for an object of the scene that is not in the repository (see Engine).</summary>
 		internal bool blank;
 		internal bool? shownAtMark;
@@ -84,7 +76,6 @@ namespace UnityEngine
 		public bool activeInHierarchy => activeSelfState && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		[Obsolete("GameObject.active is obsolete. Use GameObject.SetActive(), GameObject.activeSelf or GameObject.activeInHierarchy.")]
 		public bool active { get => activeInHierarchy; set => SetActive(value); }
-		public bool CompareTag(string t) => tagName == t;
 
 		public void SetActive(bool value)
 		{
@@ -105,7 +96,6 @@ namespace UnityEngine
 			return c ?? (blank && typeof(Component).IsAssignableFrom(type) ? Engine.BlankComponent(this, type) : null);
 		}
 		public T[] GetComponents<T>() => components.Where(x => x is T && !x.destroyed).Cast<T>().ToArray();
-		public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
 		public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
 		public T[] GetComponentsInChildren<T>(bool includeInactive) =>
 			transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
@@ -118,10 +108,6 @@ namespace UnityEngine
 		}
 
 		public static GameObject Find(string name) => Engine.FindByName(name);
-		public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-		public static GameObject FindGameObjectWithTag(string tag) =>
-			Engine.Objects.FirstOrDefault(g => g.tag == tag && g.activeInHierarchy) ?? Engine.Blank(tag, tag);
-		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 	}
 
 	public class Component : Object
@@ -131,11 +117,9 @@ namespace UnityEngine
 		public Transform transform => owner?.transform;
 		public string tag { get => owner.tag; set => owner.tag = value; }
 		public override string name { get => owner?.name ?? base.name; set { if (owner != null) owner.name = value; else base.name = value; } }
-		public bool CompareTag(string t) => owner.CompareTag(t);
 		public T GetComponent<T>() => owner.GetComponent<T>();
 		public Component GetComponent(Type type) => owner.GetComponent(type);
 		public T[] GetComponents<T>() => owner.GetComponents<T>();
-		public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
 		public Component[] GetComponentsInChildren(Type type) =>
@@ -163,23 +147,14 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		public bool useGUILayout { get; set; }
-
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 		public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Engine.Message(this, methodName, null));
-		public void StopCoroutine(Coroutine routine) => Engine.StopCoroutine(this, routine);
-		public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutine(this, routine);
-		public void StopAllCoroutines() => Engine.StopCoroutine(this, null);
 
 		public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time, -1);
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.Invoke(this, methodName, time, repeatRate);
 		public void CancelInvoke() => Engine.CancelInvoke(this, null);
 		public void CancelInvoke(string methodName) => Engine.CancelInvoke(this, methodName);
-		public bool IsInvoking(string methodName) => Engine.IsInvoking(this, methodName);
-		public static void print(object message) => Debug.Log(message);
 	}
-
-	public class ScriptableObject : Object { }
 
 	public class YieldInstruction { }
 	public sealed class Coroutine : YieldInstruction
@@ -195,17 +170,8 @@ namespace UnityEngine
 		internal readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-	public sealed class WaitForSecondsRealtime : YieldInstruction
-	{
-		internal readonly float seconds;
-		public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
-	}
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; internal set; }
-		public float progress => isDone ? 1 : 0.9f;
-		public bool allowSceneActivation { get; set; } = true;
 	}
 }

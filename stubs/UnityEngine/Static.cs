@@ -11,22 +11,17 @@ namespace UnityEngine
 	{
 		public static float timeScale { get; set; } = 1;
 		public static float deltaTime => Engine.FrameTime * timeScale;
-		public static float unscaledDeltaTime => Engine.FrameTime;
 		public static float fixedDeltaTime { get; set; } = Engine.FrameTime;
 		public static float time => Engine.time;
-		public static float unscaledTime => Engine.unscaledTime;
-		public static float realtimeSinceStartup => Engine.unscaledTime;
 		public static float timeSinceLevelLoad => Engine.time - Engine.levelStart;
-		public static int frameCount => Engine.frame;
 	}
 
-	public enum KeyCode { None, Escape, Space, Return, Backspace, Menu, UpArrow, DownArrow, LeftArrow, RightArrow, A, D, S, W }
+	public enum KeyCode { None, Escape }
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
 		public Vector2 deltaPosition { get; set; }
 		public TouchPhase phase { get; set; }
@@ -36,12 +31,9 @@ namespace UnityEngine
 	{
 		internal static Touch[] touches = new Touch[0];
 		public static bool GetKeyDown(KeyCode key) => Engine.IsDown(key);
-		public static bool GetKey(KeyCode key) => Engine.IsDown(key);
 		public static int touchCount => touches.Length;
 		public static Touch GetTouch(int index) => touches[index];
 	}
-
-	public enum RuntimePlatform { Android, IPhonePlayer, LinuxPlayer }
 
 	public static class Application
 	{
@@ -50,12 +42,8 @@ namespace UnityEngine
 			.FirstOrDefault(a => a.GetName().Name == "Assembly-CSharp")?.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion ?? "";
 		/// <summary>This build cannot be vouched for here.</summary>
 		public static bool genuine => false;
-		public static bool genuineCheckAvailable => true;
-		public static RuntimePlatform platform => RuntimePlatform.Android;
 		public static int targetFrameRate { get; set; } = -1;
 		public static string loadedLevelName => Engine.ActiveScene;
-		public static bool isEditor => false;
-		public static string persistentDataPath => Path.GetTempPath();
 		public static void Quit()
 		{
 			Engine.Print("quit", "Application.Quit");
@@ -67,10 +55,7 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width { get; private set; } = 1920;
-		public static int height { get; private set; } = 1080;
-		public static bool fullScreen { get; set; }
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+		public static void SetResolution(int width, int height, bool fullScreen) { }
 	}
 
 	public static class QualitySettings
@@ -162,7 +147,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) => Engine.Print("log", message?.ToString() ?? "Null");
-		public static void LogWarning(object message) => Engine.Print("warning", message?.ToString() ?? "Null");
 		public static void LogError(object message) => Engine.Print("error", message?.ToString() ?? "Null");
 		public static void LogException(Exception ex)
 		{

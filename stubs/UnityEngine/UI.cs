@@ -11,8 +11,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> listeners = new List<UnityAction>();
 		public void AddListener(UnityAction call) => listeners.Add(call);
-		public void RemoveListener(UnityAction call) => listeners.Remove(call);
-		public void RemoveAllListeners() => listeners.Clear();
 		public void Invoke() { foreach (UnityAction a in listeners.ToArray()) a(); }
 	}
 
@@ -20,7 +18,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
 		public void AddListener(UnityAction<T0> call) => listeners.Add(call);
-		public void RemoveListener(UnityAction<T0> call) => listeners.Remove(call);
 		public void Invoke(T0 arg) { foreach (UnityAction<T0> a in listeners.ToArray()) a(arg); }
 	}
 }
@@ -52,8 +49,6 @@ namespace UnityEngine.UI
 
 	public class Image : Graphic
 	{
-		public Sprite sprite { get; set; }
-		public float fillAmount { get; set; } = 1;
 	}
 
 	public class Selectable : UIBehaviour
@@ -72,8 +67,6 @@ namespace UnityEngine.UI
 		public class SliderEvent : UnityEvent<float> { }
 		float current;
 		public SliderEvent onValueChanged { get; } = new SliderEvent();
-		public float minValue { get; set; }
-		public float maxValue { get; set; } = 1;
 		public float value
 		{
 			get => current;
@@ -82,10 +75,7 @@ namespace UnityEngine.UI
 	}
 
 	public class BaseMeshEffect : UIBehaviour { }
-	public class Shadow : BaseMeshEffect
-	{
-		public Color effectColor { get; set; }
-	}
+	public class Shadow : BaseMeshEffect { }
 	public class Outline : Shadow { }
 }
 
@@ -99,12 +89,9 @@ namespace UnityEngine.SceneManagement
 		public int buildIndex => System.Array.IndexOf(BuildScenes, name);
 	}
 
-	public enum LoadSceneMode { Single, Additive }
-
 	public static class SceneManager
 	{
 		public static Scene GetActiveScene() => new Scene { name = Engine.ActiveScene };
-		public static void LoadScene(string sceneName) => Engine.RequestScene(sceneName);
 		public static AsyncOperation LoadSceneAsync(string sceneName) => Engine.RequestScene(sceneName);
 	}
 }
