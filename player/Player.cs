@@ -31,16 +31,16 @@ public static class Player
 		return 0;
 	}
 
-	/// <summary>Loads the scene, adds each script on its own object (unless the scene holds it already) and runs the
-	/// first frame; sceneValues runs before it, where the scene's own values would be set.</summary>
+	/// <summary>Loads the scene, adds each script on its own object (a script named N times N times, less those the
+	/// scene holds already) and runs the first frame; sceneValues runs before it, where the scene's own values would be set.</summary>
 	public static void Start(string scene, string scripts, Action sceneValues = null)
 	{
 		Engine.Reset(scene);
 		Engine.Mark();
-		foreach (string name in scripts.Split(',', StringSplitOptions.RemoveEmptyEntries))
+		foreach (var named in scripts.Split(',', StringSplitOptions.RemoveEmptyEntries).GroupBy(n => n))
 		{
-			Type type = Script(name);
-			if (Resources.FindObjectsOfTypeAll(type).Length == 0) Engine.AddScript(type);
+			Type type = Script(named.Key);
+			for (int i = Engine.Instances(type).Count(); i < named.Count(); i++) Engine.AddScript(type);
 		}
 		sceneValues?.Invoke();
 		Engine.Step();
@@ -61,7 +61,7 @@ public static class Player
 			case "touch":
 			case "hit":
 				string[] c = p[1].Split(':', 2);
-				Contact(Instance(c[0]), p[0] == "touch", c[1]);
+				Contact(Engine.SceneInstance(Script(c[0]), true), p[0] == "touch", c[1]);
 				break;
 			default:
 				Press(action);
@@ -86,12 +86,8 @@ public static class Player
 		Game.SelectMany(a => a.GetTypes()).FirstOrDefault(t => (t.Name == name || t.FullName == name) && typeof(Component).IsAssignableFrom(t))
 		?? throw new ArgumentException("no script named " + name);
 
-	/// <summary>The scene's instance of a script, added once if the scene has none.</summary>
-	public static Component Instance(string name)
-	{
-		Type type = Script(name);
-		return (Component)Resources.FindObjectsOfTypeAll(type).FirstOrDefault() ?? Engine.AddScript(type);
-	}
+	/// <summary>The scene's instance of a script that no list holds, added once if the scene has none.</summary>
+	public static Component Instance(string name) => Engine.SceneInstance(Script(name));
 
 	/// <summary>A button press: Script.Method[:arg].</summary>
 	static void Press(string action)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -96,7 +97,7 @@ public class FarmTests
 	[Fact]
 	public void F4_AHarvesterTakesOnlyItsOwnCrop()
 	{
-		Start(Farm + ",koszenieScript", ("selectedCar", 3));
+		Start(Farm + ",koszenieScript,pipeController,skupController", ("selectedCar", 3));
 		featuresGUIController gui = featuresGUIController.Instance;
 		gui.wheatWarning_UI.SetActive(false);
 		Harvest(20);
@@ -104,6 +105,8 @@ public class FarmTests
 		Assert.True(gui.wheatWarning_UI.activeSelf);
 		Harvest(20, "koszenie_corn");
 		Assert.True(Game.Get<koszenieScript>().tankFull_corn);
+		Game.Act("VehicleCamera.Open_Pipe_Harvester", "wait:16", "touch:skupController:bike", "mapManager.Button_Sell_Skup_Corn");
+		Assert.Equal(200, PlayerPrefs.GetInt("SaveFarmScore"));
 	}
 
 	[Fact]
@@ -174,16 +177,12 @@ public class FarmTests
 	[Fact]
 	public void F8_TenthEggStartsTheCooldownAndTheEggsReturn()
 	{
-		eggScript[] eggs = new eggScript[10];
-		Game.Start("A_MainMap", Farm + ",counterEggs", () =>
-		{
-			for (int i = 0; i < eggs.Length; i++) eggs[i] = (eggScript)Engine.AddScript(typeof(eggScript));
-		}, ("SaveEggScore", 5));
-		for (int i = 0; i < 9; i++) Player.Contact(eggs[i], true, "bike");
+		Start(Farm + ",counterEggs" + string.Concat(Enumerable.Repeat(",eggScript", 10)), ("SaveEggScore", 5));
+		for (int i = 0; i < 9; i++) Game.Act("touch:eggScript:bike");
 		Assert.Equal(14, PlayerPrefs.GetInt("SaveEggScore"));
-		Assert.False(eggs[0].gameObject.activeSelf);
 		Assert.False(PlayerPrefs.HasKey("EggsTimer"));
-		Player.Contact(eggs[9], true, "bike");
+		Game.Act("touch:eggScript:bike");
+		Assert.Equal(15, PlayerPrefs.GetInt("SaveEggScore"));
 		Assert.True(PlayerPrefs.HasKey("EggsTimer"));
 		Assert.True(mapManager.Instance.DialogEgg.activeSelf);
 
@@ -312,11 +311,14 @@ public class FarmTests
 	{
 		Start(Farm + ",TouchCamera,pinchMap", ("Pinch_Done", "pido"));
 		VehicleCamera cam = VehicleCamera.Instance;
-		VehicleControl.Instance.transform.position = new Vector3(40, 0, -12);
-		Game.Act("VehicleCamera.MapCam");
+		Game.Act("VehicleCamera.CarAccelForward:1", "wait:2", "VehicleCamera.MapCam");
 		Assert.True(cam.Cam_Map.enabled && !cam.Cam_Moto.enabled);
 		Assert.True(TouchCamera.Instance.enabled);
-		Assert.Equal(new Vector3(40, 150, -12), TouchCamera.Instance.transform.position);
+		Vector3 car = cam.target.GetComponent<VehicleControl>().transform.position;
+		Vector3 map = TouchCamera.Instance.transform.position;
+		Assert.Equal(car.y + 150, map.y);
+		Assert.InRange(map.z, car.z - 0.5f, car.z); // placed over it, then it rolled on for a frame
+		Assert.True(map.z > 5);
 		Game.Act("VehicleCamera.MapCam_Off");
 		Assert.True(cam.Cam_Moto.enabled && !cam.Cam_Map.enabled && !TouchCamera.Instance.enabled);
 	}

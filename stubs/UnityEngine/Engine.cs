@@ -21,6 +21,8 @@ namespace UnityEngine
 		static List<(MonoBehaviour owner, string method, float due, float repeat)> invokes = new List<(MonoBehaviour, string, float, float)>();
 		static List<(Object obj, float due)> doomed = new List<(Object, float)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+		static readonly HashSet<Component> listed = new HashSet<Component>();
+		static readonly List<string> removed = new List<string>();
 		static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>(), keysHeld = new HashSet<KeyCode>();
 		static string pendingScene;
 		static AsyncOperation pendingLoad;
@@ -58,6 +60,7 @@ namespace UnityEngine
 			invokes = new List<(MonoBehaviour, string, float, float)>();
 			doomed = new List<(Object, float)>();
 			keysDown.Clear(); keysHeld.Clear();
+			listed.Clear(); removed.Clear();
 			Lines.Clear(); ScenesAsked.Clear();
 			pendingScene = null; pendingLoad = null;
 			time = levelStart = fixedTime = 0; frame = 0;
@@ -213,6 +216,7 @@ namespace UnityEngine
 			{
 				foreach (GameObject go in objects.Where(o => !o.destroyed && o.transform.parent == null).ToList()) DestroyNow(go);
 				ActiveScene = pendingScene;
+				removed.Clear();
 				levelStart = time;
 				pendingLoad.isDone = true;
 				pendingScene = null;
@@ -290,6 +294,7 @@ namespace UnityEngine
 			if (obj.destroyed) return;
 			if (obj is GameObject go)
 			{
+				removed.Add(PathOf(go.transform));
 				foreach (Transform t in go.transform.Walk().Reverse().ToList())
 				{
 					GameObject g = t.gameObject;
@@ -377,13 +382,19 @@ namespace UnityEngine
 		internal static Component BlankComponent(GameObject go, Type type)
 		{
 			if (type.IsAbstract || type == typeof(Transform)) return null;
-			return IsGameScript(type) ? (Component)SceneInstance(type) : AddComponent(go, type, true);
+			return IsGameScript(type) ? SceneInstance(type) : AddComponent(go, type, true);
 		}
 
-		/// <summary>The scene's one instance of a game script, created and added once if the scene has none.</summary>
-		internal static Object SceneInstance(Type type)
+		/// <summary>The instances of a script that no list of the scene holds.</summary>
+		public static IEnumerable<Component> Instances(Type type) => Find(type, true).Cast<Component>().Where(c => !listed.Contains(c));
+
+		/// <summary>The scene's one instance of a game script that no list holds (with active, the first active one),
+		/// created and added once if the scene has none.</summary>
+		public static Component SceneInstance(Type type, bool active = false)
 		{
-			return IsGameScript(type) ? Find(type, true).FirstOrDefault() ?? AddScript(type) : null;
+			if (!IsGameScript(type)) return null;
+			var free = Instances(type).ToList();
+			return (active ? free.FirstOrDefault(c => c.gameObject.activeInHierarchy) : null) ?? free.FirstOrDefault() ?? AddScript(type);
 		}
 
 		internal static IEnumerable<Object> Find(Type type, bool includeInactive) =>
@@ -426,9 +437,15 @@ namespace UnityEngine
 					f.SetValue(target, BlankValue(f.FieldType, f.Name, depth));
 		}
 
-		// An element of a list of game scripts is its own script on its own object, as each vehicle of a list is.
-		static object BlankElement(Type type, string name, int depth) =>
-			IsGameScript(type) ? AddComponent(Blank(name, null), type, true) : BlankValue(type, name, depth);
+		// An element of a list of game scripts is its own script on its own object, as each vehicle of a list is,
+		// apart from the scene's one instance that a lone field gets.
+		static object BlankElement(Type type, string name, int depth)
+		{
+			if (!IsGameScript(type)) return BlankValue(type, name, depth);
+			Component c = AddComponent(Blank(name, null), type, true);
+			listed.Add(c);
+			return c;
+		}
 
 		static object BlankValue(Type type, string name, int depth)
 		{
@@ -483,7 +500,8 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Every PlayerPrefs key, shown or hidden object and Text that changed since Mark.</summary>
+		/// <summary>Every PlayerPrefs key, shown or hidden object and Text that changed since Mark, and each object
+		/// removed since the scene began.</summary>
 		public static List<string> Changes()
 		{
 			var lines = PlayerPrefs.Changes();
@@ -494,6 +512,7 @@ namespace UnityEngine
 				foreach (UI.Text t in go.components.OfType<UI.Text>())
 					if ((t.textAtMark ?? "") != t.text) lines.Add("text " + PathOf(go.transform) + ": \"" + t.text + "\"");
 			}
+			lines.AddRange(removed.Select(name => "removed " + name));
 			return lines;
 		}
 
