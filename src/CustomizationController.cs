@@ -292,6 +292,18 @@ public partial class customizationController : MonoBehaviour {
 		Bizon_Roof.SetActive(true);
 	}
 
+	public void Bizon_Roof_Start()
+	{
+		if (PlayerPrefs.HasKey("Bizon_Roof_Off"))
+        {
+			Bizon_Roof_Off();
+        }
+        else
+        {
+			Bizon_Roof_On();
+        }
+	}
+
 	//----------BIZON HEADER----------------
 	public void Bizon_Header_Off()
 	{
@@ -307,6 +319,18 @@ public partial class customizationController : MonoBehaviour {
 		{
 			Bizon_Header.SetActive(true);
 		}
+	}
+
+	public void Bizon_Header_Start()
+	{
+		if (PlayerPrefs.HasKey("Bizon_Header_Off"))
+        {
+			Bizon_Header_Off();
+        }
+        else
+        {
+			Bizon_Header_On();
+        }
 	}
 
 	//----------BIZON BLACK RIMS----------------
@@ -348,6 +372,18 @@ public partial class customizationController : MonoBehaviour {
  		Bizon_rim4_Renderer.GetComponent<Renderer>().materials = Bizon_original_rims;
 	}
 
+	public void Bizon_BlackRims_Start()
+	{
+		if (PlayerPrefs.HasKey("Bizon_BlackRims_On"))
+        {
+			Bizon_BlackRims_On();
+        }
+        else
+        {
+			Bizon_BlackRims_Off();
+        }
+	}
+
 	//----------URSUS ROOF----------------
 	public void Ursus_Roof_Off()
 	{
@@ -357,6 +393,18 @@ public partial class customizationController : MonoBehaviour {
 	public void Ursus_Roof_On()
 	{
 		Ursus_Roof.SetActive(true);
+	}
+
+	public void Ursus_Roof_Start()
+	{
+		if (PlayerPrefs.HasKey("Ursus_Roof_Off"))
+        {
+			Ursus_Roof_Off();
+        }
+        else
+        {
+			Ursus_Roof_On();
+        }
 	}
 
 	//----------URSUS BLACK RIMS----------------
@@ -398,6 +446,18 @@ public partial class customizationController : MonoBehaviour {
  		Ursus_rim4_Renderer.GetComponent<Renderer>().materials = Ursus_original_rims;
 	}
 
+	public void Ursus_BlackRims_Start()
+	{
+		if (PlayerPrefs.HasKey("Ursus_BlackRims_On"))
+        {
+			Ursus_BlackRims_On();
+        }
+        else
+        {
+			Ursus_BlackRims_Off();
+        }
+	}
+
 	//----------JD ROOF----------------
 	public void JD_Roof_Off()
 	{
@@ -407,6 +467,18 @@ public partial class customizationController : MonoBehaviour {
 	public void JD_Roof_On()
 	{
 		JD_Roof.SetActive(true);
+	}
+
+	public void JD_Roof_Start()
+	{
+		if (PlayerPrefs.HasKey("JD_Roof_Off"))
+        {
+			JD_Roof_Off();
+        }
+        else
+        {
+			JD_Roof_On();
+        }
 	}
 
 	//----------JD GOLD RIMS----------------
@@ -448,6 +520,18 @@ public partial class customizationController : MonoBehaviour {
  		JD_rim4_Renderer.GetComponent<Renderer>().materials = JD_original_rims;
 	}
 
+	public void JD_GoldRims_Start()
+	{
+		if (PlayerPrefs.HasKey("GoldRims_JD_On"))
+        {
+			JD_GoldRims_On();
+        }
+        else
+        {
+			JD_GoldRims_Off();
+        }
+	}
+
 	//----------CORNHARV ROOF----------------
 	public void CornHarv_Roof_Off()
 	{
@@ -457,6 +541,18 @@ public partial class customizationController : MonoBehaviour {
 	public void CornHarv_Roof_On()
 	{
 		CornHarv_Roof.SetActive(true);
+	}
+
+	public void CornHarv_Roof_Start()
+	{
+		if (PlayerPrefs.HasKey("CornHarv_Roof_Off"))
+        {
+			CornHarv_Roof_Off();
+        }
+        else
+        {
+			CornHarv_Roof_On();
+        }
 	}
 
 	//----------CORNHARV HEADER----------------
@@ -474,6 +570,18 @@ public partial class customizationController : MonoBehaviour {
 		{
 			CornHarv_Header.SetActive(true);
 		}
+	}
+
+	public void CornHarv_Header_Start()
+	{
+		if (PlayerPrefs.HasKey("CornHarv_Header_Off"))
+        {
+			CornHarv_Header_Off();
+        }
+        else
+        {
+			CornHarv_Header_On();
+        }
 	}
 
 	//----------CORNHARV BLACK RIMS----------------
@@ -515,6 +623,18 @@ public partial class customizationController : MonoBehaviour {
  		CornHarv_rim4_Renderer.GetComponent<Renderer>().materials = CornHarv_original_rims;
 	}
 
+	public void CornHarv_BlackRims_Start()
+	{
+		if (PlayerPrefs.HasKey("CornHarv_BlackRims_On"))
+        {
+			CornHarv_BlackRims_On();
+        }
+        else
+        {
+			CornHarv_BlackRims_Off();
+        }
+	}
+
 	//----------BACKHOE ROOF----------------
 	public void Backhoe_Roof_Off()
 	{
@@ -524,6 +644,18 @@ public partial class customizationController : MonoBehaviour {
 	public void Backhoe_Roof_On()
 	{
 		Backhoe_Roof.SetActive(true);
+	}
+
+	public void Backhoe_Roof_Start()
+	{
+		if (PlayerPrefs.HasKey("Backhoe_Roof_Off"))
+        {
+			Backhoe_Roof_Off();
+        }
+        else
+        {
+			Backhoe_Roof_On();
+        }
 	}
 
 	//----------BACKHOE BLACK RIMS----------------
@@ -563,6 +695,18 @@ public partial class customizationController : MonoBehaviour {
 		Backhoe_original_rims = Backhoe_rim4_Renderer.GetComponent<Renderer>().materials;
  		Backhoe_original_rims[1] = all_black_rims;
  		Backhoe_rim4_Renderer.GetComponent<Renderer>().materials = Backhoe_original_rims;
+	}
+
+	public void Backhoe_BlackRims_Start()
+	{
+		if (PlayerPrefs.HasKey("BlackRims_Backhoe_On"))
+        {
+			Backhoe_BlackRims_On();
+        }
+        else
+        {
+			Backhoe_BlackRims_Off();
+        }
 	}
 
 	//--------------------------------

@@ -6,7 +6,7 @@
  * forward axis and turns with the steering, and gear and engine RPM follow the speed. Instance is
  * the vehicle being driven, the one enabled last. BikeAnimation sets crash when the vehicle hits
  * an obstacle in a race, where nothing else ends the run: the first frame of a crash ends it
- * through Manager.Crash.
+ * through Manager.Crash and turns the camera to its crash state (VehicleCamera.CameraCrash).
  */
 using System.Collections.Generic;
 using UnityEngine;
@@ -120,6 +120,7 @@ public class VehicleControl : MonoBehaviour
 			if (Manager.Instance && !Manager.gameOver)
 			{
 				Manager.Instance.Crash();
+				VehicleCamera.Instance.CameraCrash();
 			}
 		}
 		else if (!crash)

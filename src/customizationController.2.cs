@@ -326,6 +326,18 @@ public partial class customizationController : MonoBehaviour
 		Class_Roof_Start();
 		Class_Header_Start();
 		Class_BlackRims_Start();
+		Bizon_Roof_Start();
+		Bizon_Header_Start();
+		Bizon_BlackRims_Start();
+		Ursus_Roof_Start();
+		Ursus_BlackRims_Start();
+		JD_Roof_Start();
+		JD_GoldRims_Start();
+		CornHarv_Roof_Start();
+		CornHarv_Header_Start();
+		CornHarv_BlackRims_Start();
+		Backhoe_Roof_Start();
+		Backhoe_BlackRims_Start();
 	}
 
 	public void Color_Red_Custom()

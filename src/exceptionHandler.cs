@@ -5,6 +5,7 @@ public class exceptionHandler : MonoBehaviour
 
     void Awake()
     {
+        Application.logMessageReceived += HandleException;
     }
 
     void HandleException(string condition, string stackTrace, LogType type)

@@ -1,5 +1,6 @@
 #if Unity_IAP
 using UnityEngine.Purchasing;
+using UnityEngine.Purchasing.Security;
 #endif
 using UnityEngine;
 using UnityEngine.UI;

@@ -107,13 +107,19 @@ public class DesertTests
 	[Fact]
 	public void R3_ContinueAfterTheAdResumesTheRun()
 	{
-		Start(Race + ",BikeAnimation,garage", ("Race_Gameplay", "ra"), ("RaceDialogOK", "rdok"));
+		Start(Race + ",BikeAnimation,garage", ("Race_Gameplay", "ra"), ("RaceDialogOK", "rdok"), ("Switch_3", "sw3"));
+		VehicleCamera cam = VehicleCamera.Instance;
+		Rigidbody body = cam.target.GetComponent<Rigidbody>();
 		Drive(12);
 		GameObject obstacle = CrashAhead();
 		Game.Act("wait:0.1");
 		Object.Destroy(obstacle);
+		Assert.Equal(4, cam.Switch);
+		Assert.Equal(5f, body.drag);
 		float distance = Manager.distance;
 		Game.Act("Manager.StartWatchingVideoAd", "garage.GetContinueAfter");
+		Assert.Equal(3, cam.Switch);
+		Assert.Equal(0f, body.drag);
 		Assert.False(Manager.gameOver);
 		Assert.True(Game.Find("Game UI").activeSelf);
 		Drive(6);

@@ -185,10 +185,11 @@ public class GarageTests
 		Assert.False(c.Bizon_Header.activeSelf);
 		Assert.True(PlayerPrefs.HasKey("Modern_Roof_Off") && !PlayerPrefs.HasKey("Modern_Roof_On"));
 
-		Open(("selectedCar", 7), ("GoldRims_Cabrio_On", "1"), ("Modern_Roof_Off", "1"));
+		Open(("selectedCar", 7), ("GoldRims_Cabrio_On", "1"), ("Modern_Roof_Off", "1"), ("Bizon_Header_Off", "1"));
 		c = customizationController.Instance;
 		Assert.Same(c.Cabrio_gold_rims, c.Cabrio_rim1_Renderer.materials[0]);
 		Assert.False(c.Modern_Roof.activeSelf);
+		Assert.False(c.Bizon_Header.activeSelf);
 	}
 
 	[Fact]

@@ -16,6 +16,16 @@ public class SceneryTests
 	}
 
 	[Fact]
+	public void V2_AScriptsExceptionReachesTheHandler()
+	{
+		Game.Start("Desert", "exceptionHandler,planeCAM");
+		VehicleControl.Instance = null; // no vehicle: the plane's pickup throws
+		Game.Act("touch:planeCAM:bike");
+		Assert.Single(Game.Lines("exception"));
+		Assert.True(Game.Printed("log: EXCEPTION happened in handler"));
+	}
+
+	[Fact]
 	public void V1_RoosterCrowsEveryEightSeconds()
 	{
 		Game.Start("A_MainMap", "roosterSound");

@@ -37,6 +37,10 @@ namespace UnityEngine
 
 	public static class Application
 	{
+		public delegate void LogCallback(string condition, string stackTrace, LogType type);
+		/// <summary>Raised for each log line the engine prints.</summary>
+		public static event LogCallback logMessageReceived;
+		internal static void Logged(string condition, string stackTrace, LogType type) => logMessageReceived?.Invoke(condition, stackTrace, type);
 		static string versionText;
 		public static string version => versionText ??= AppDomain.CurrentDomain.GetAssemblies()
 			.FirstOrDefault(a => a.GetName().Name == "Assembly-CSharp")?.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion ?? "";
@@ -50,7 +54,7 @@ namespace UnityEngine
 			Engine.QuitRequested = true;
 		}
 		public static void OpenURL(string url) => Engine.Print("url", url);
-		internal static void Reset() { targetFrameRate = -1; }
+		internal static void Reset() { targetFrameRate = -1; logMessageReceived = null; }
 	}
 
 	public static class Screen
@@ -146,12 +150,18 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		public static void Log(object message) => Engine.Print("log", message?.ToString() ?? "Null");
-		public static void LogError(object message) => Engine.Print("error", message?.ToString() ?? "Null");
+		public static void Log(object message) => Write("log", message?.ToString() ?? "Null", "", LogType.Log);
+		public static void LogError(object message) => Write("error", message?.ToString() ?? "Null", "", LogType.Error);
 		public static void LogException(Exception ex)
 		{
 			string where = ex.StackTrace?.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => !l.StartsWith("at System.") && !l.StartsWith("at UnityEngine.")) ?? "";
-			Engine.Print("exception", ex.GetType().Name + ": " + ex.Message + " " + where);
+			Write("exception", ex.GetType().Name + ": " + ex.Message + " " + where, ex.StackTrace ?? "", LogType.Exception);
+		}
+
+		static void Write(string kind, string text, string stackTrace, LogType type)
+		{
+			Engine.Print(kind, text);
+			Application.Logged(text, stackTrace, type);
 		}
 	}
 
