@@ -1,7 +1,7 @@
 // The start program: does the engine's part for one scene of the game.
 //   player SCENE SCRIPT[,SCRIPT...] [ACTION...]
 // Actions: Script.Method[:arg]  key:NAME  wait:SECONDS  touch:Script:TAG  hit:Script:TAG
-// A contact's TAG may be followed by @LAYER and #NAME (e.g. hit:passThroughCar:Street@8#wall).
+// A contact's TAG may be followed by @LAYER (e.g. hit:passThroughCar:Street@8).
 using System;
 using System.Globalization;
 using System.Linq;
@@ -118,13 +118,11 @@ public static class Player
 		return control;
 	}
 
-	/// <summary>An object tagged TAG (optionally @LAYER and #NAME) enters the script's trigger or collides with it.</summary>
+	/// <summary>An object tagged TAG (optionally @LAYER) enters the script's trigger or collides with it.</summary>
 	public static GameObject Contact(Component script, bool trigger, string spec)
 	{
-		string name = spec.Contains('#') ? spec.Substring(spec.IndexOf('#') + 1) : null;
-		if (name != null) spec = spec.Substring(0, spec.IndexOf('#'));
 		string[] t = spec.Split('@');
-		GameObject other = Engine.Blank(name ?? t[0], t[0]);
+		GameObject other = Engine.Blank(t[0], t[0]);
 		if (t.Length > 1) other.layer = int.Parse(t[1]);
 		other.transform.position = script.transform.position;
 		Collider collider = other.AddComponent<BoxCollider>();

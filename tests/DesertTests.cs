@@ -217,6 +217,7 @@ public class DesertTests
 	{
 		barrelObj b = Barrel(x => x.case_policeChase = true);
 		policeChase police = Game.Get<policeChase>();
+		police.explosionParticle.SetActive(false);
 		Game.Act("hit:barrelObj:bike", "hit:barrelObj:bike");
 		Assert.Equal(1, Game.Count("analytics: event gamemode_farm_policechase"));
 		Assert.True(police.explosionParticle.activeSelf);
@@ -350,5 +351,41 @@ public class DesertTests
 		Game.Act("hit:plane_collision:Untagged");
 		Assert.True(wreck.particleFire.activeSelf);
 		Assert.True(Game.Printed("sound: plane_crash on planeS"));
+	}
+
+	[Fact]
+	public void R12_SwitchingGivesTheChosenVehicleControlAndTheCamera()
+	{
+		Transform[] cars = new Transform[2], bikes = new Transform[2];
+		Start(Race + ",CarSwitch,BikeSwitch,BikeCamera", ("Race_Gameplay", "ra"));
+		for (int i = 0; i < 2; i++)
+		{
+			cars[i] = new GameObject("car" + i).AddComponent<VehicleControl>().transform;
+			bikes[i] = new GameObject("bike" + i).AddComponent<BikeControl>().transform;
+		}
+		bikes[0].GetComponent<BikeControl>().activeControl = true;
+		bikes[1].position = new Vector3(10, 0, 0);
+		CarSwitch carSwitch = Game.Get<CarSwitch>();
+		BikeSwitch bikeSwitch = Game.Get<BikeSwitch>();
+		(carSwitch.Cars, carSwitch.MyCamera) = (cars, Game.Get<VehicleCamera>().transform);
+		(bikeSwitch.Bikes, bikeSwitch.MyCamera) = (bikes, Game.Get<BikeCamera>().transform);
+		VehicleCamera cam = VehicleCamera.Instance;
+		BikeCamera bikeCam = Game.Get<BikeCamera>();
+		cam.Switch = bikeCam.Switch = 2;
+		Game.Act("CarSwitch.CurrentCarActive:1", "BikeSwitch.CurrentBikeActive:1");
+
+		VehicleControl car = cars[1].GetComponent<VehicleControl>();
+		Assert.Same(cars[1], cam.target);
+		Assert.Equal(0, cam.Switch);
+		Assert.Same(car.carSetting.cameraSwitchView, cam.cameraSwitchView);
+		Assert.True(car.activeControl && !cars[0].GetComponent<VehicleControl>().activeControl);
+
+		BikeControl bike = bikes[1].GetComponent<BikeControl>();
+		Assert.Same(bikes[1], bikeCam.target);
+		Assert.Equal(0, bikeCam.Switch);
+		Assert.Same(bike.bikeSetting.cameraSwitchView, bikeCam.cameraSwitchView);
+		Assert.Same(bike.bikeSetting.bikerMan, bikeCam.BikerMan);
+		Assert.True(bike.activeControl && !bikes[0].GetComponent<BikeControl>().activeControl);
+		Assert.Equal(new Vector3(10, 1.5f, -5), bikeCam.transform.position);
 	}
 }

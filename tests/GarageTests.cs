@@ -227,9 +227,11 @@ public class GarageTests
 		Assert.Equal("ra", PlayerPrefs.GetString("Race_Gameplay"));
 		Assert.True(Game.Find("steering panel").activeSelf);
 		Assert.Empty(Engine.ScenesAsked);
+		GameObject loading = Game.Find("loading");
+		Assert.False(loading.activeSelf);
 		Game.Act("garage.Arrows_Steering", "garage.Demolishion_Gameplay", "garage.Demolishion_Level", "wait:0.6");
 		Assert.False(PlayerPrefs.HasKey("Race_Gameplay"));
-		Assert.True(Game.Find("loading").activeSelf);
+		Assert.True(loading.activeSelf);
 		Assert.Equal(new[] { "Desert" }, Engine.ScenesAsked);
 	}
 
@@ -435,31 +437,36 @@ public class GarageTests
 	[Theory]
 	[InlineData("", false)]
 	[InlineData("org.cheatlist.sample.app21", true)]
-	public void G18_CheatListFromTheConfigServer(string installed, bool hacked)
+	public void G18_CheatListFromTheConfigServer(string installed, bool hacked) => WithConfigServer(installed, () =>
+	{
+		Game.Start("Garage", "checkForApk", () => Game.Get<checkForApk>().RemoveAds_Button.SetActive(false));
+		GameObject removeAds = Game.Get<checkForApk>().RemoveAds_Button;
+		Game.Act("wait:1");
+		Assert.Equal(hacked, PlayerPrefs.HasKey("appHacked"));
+		Assert.Equal(!hacked, removeAds.activeSelf);
+	});
+
+	[Fact]
+	public void G18_NoDownloadWhenAdsAreRemoved() => WithConfigServer("org.cheatlist.sample.app21", () =>
+	{
+		Game.Start("Garage", "checkForApk", ("UADS", "1"));
+		Game.Act("wait:1");
+		Assert.False(PlayerPrefs.HasKey("appHacked"));
+	});
+
+	static void WithConfigServer(string installed, Action body)
 	{
 		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ConfigPort.Value);
 		Environment.SetEnvironmentVariable("ANDROID_PACKAGES", installed);
 		try
 		{
-			Game.Start("Garage", "checkForApk", () => Game.Get<checkForApk>().RemoveAds_Button.SetActive(false));
-			GameObject removeAds = Game.Get<checkForApk>().RemoveAds_Button;
-			Game.Act("wait:1");
-			Assert.Equal(hacked, PlayerPrefs.HasKey("appHacked"));
-			Assert.Equal(!hacked, removeAds.activeSelf);
+			body();
 		}
 		finally
 		{
 			Environment.SetEnvironmentVariable("http_proxy", null);
 			Environment.SetEnvironmentVariable("ANDROID_PACKAGES", null);
 		}
-	}
-
-	[Fact]
-	public void G18_NoDownloadWhenAdsAreRemoved()
-	{
-		Game.Start("Garage", "checkForApk", ("UADS", "1"));
-		Game.Act("wait:1");
-		Assert.Empty(Game.Lines("error"));
 	}
 
 	[Fact]

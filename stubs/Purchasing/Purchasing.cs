@@ -1,7 +1,7 @@
 // Stand-in for the billing service (Unity IAP, UnityEngine.Purchasing): the catalogue is set up at
 // once and every purchase answers unpaid (PurchaseFailureReason.PaymentDeclined). The payment is
 // asked of StandardPurchasingModule's store; the stand-in's own store declines, and nothing here
-// ever pays.
+// ever pays. The store is internal: only the tests (InternalsVisibleTo) can set another.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -13,7 +13,7 @@ namespace UnityEngine.Purchasing
 	public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
 
 	/// <summary>Takes the payment for a product; true when it is paid.</summary>
-	public interface IPaymentStore
+	internal interface IPaymentStore
 	{
 		bool Pay(Product product);
 	}
@@ -29,13 +29,12 @@ namespace UnityEngine.Purchasing
 
 		static readonly StandardPurchasingModule module = new StandardPurchasingModule();
 		public static StandardPurchasingModule Instance() => module;
-		public IPaymentStore store = new DecliningStore();
+		internal IPaymentStore store = new DecliningStore();
 	}
 
 	public class ProductDefinition
 	{
 		public string id { get; internal set; }
-		public ProductType type { get; internal set; }
 	}
 
 	public class Product
@@ -54,11 +53,11 @@ namespace UnityEngine.Purchasing
 	{
 		internal StandardPurchasingModule module;
 		internal readonly ProductCollection products = new ProductCollection();
-		public static ConfigurationBuilder Instance(IPurchasingModule first, params IPurchasingModule[] rest) =>
+		public static ConfigurationBuilder Instance(IPurchasingModule first) =>
 			new ConfigurationBuilder { module = first as StandardPurchasingModule ?? StandardPurchasingModule.Instance() };
 		public ConfigurationBuilder AddProduct(string id, ProductType type)
 		{
-			products.all.Add(new Product { definition = new ProductDefinition { id = id, type = type } });
+			products.all.Add(new Product { definition = new ProductDefinition { id = id } });
 			return this;
 		}
 	}

@@ -29,7 +29,6 @@ namespace UnityEngine
 		Material[] slots = Enumerable.Range(0, Engine.BlankCount).Select(i => new Material { name = "material " + i }).ToArray();
 		public bool enabled { get; set; } = true;
 		public Material[] materials { get => (Material[])slots.Clone(); set => slots = (Material[])value.Clone(); }
-		public Material[] sharedMaterials { get => materials; set => materials = value; }
 		public Material material { get => slots.Length > 0 ? slots[0] : null; set { if (slots.Length == 0) slots = new Material[1]; slots[0] = value; } }
 		public Material sharedMaterial { get => material; set => material = value; }
 	}
@@ -131,18 +130,11 @@ namespace UnityEngine
 	{
 		public bool enabled { get; set; } = true;
 	}
-	public class BoxCollider : Collider
-	{
-		public Vector3 size { get; set; } = Vector3.one;
-		public Vector3 center { get; set; }
-	}
+	public class BoxCollider : Collider { }
 	public class WheelCollider : Collider
 	{
-		public float motorTorque { get; set; }
 		public float brakeTorque { get; set; }
-		public float steerAngle { get; set; }
 		public float rpm { get; set; }
-		public bool isGrounded { get; set; } = true;
 	}
 
 	public class Joint : Component

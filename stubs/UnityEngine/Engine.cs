@@ -425,7 +425,7 @@ namespace UnityEngine
 		{
 			for (Type t = type; t != null && t != typeof(object) && !IsEngineType(t); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (!f.IsInitOnly && (f.Attributes & FieldAttributes.NotSerialized) == 0 && (f.IsPublic || f.IsDefined(typeof(SerializeField))))
+					if (!f.IsInitOnly && (f.Attributes & FieldAttributes.NotSerialized) == 0 && f.IsPublic)
 						yield return f;
 		}
 

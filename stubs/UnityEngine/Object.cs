@@ -124,8 +124,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
 		public Component[] GetComponentsInChildren(Type type) =>
 			transform.Walk().Where(t => t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.components.Where(c => type.IsInstanceOfType(c) && !c.destroyed)).ToArray();
-		public void SendMessage(string methodName) => owner.SendMessage(methodName);
-		public void SendMessage(string methodName, object value) => owner.SendMessage(methodName, value);
 	}
 
 	public class Behaviour : Component
@@ -148,7 +146,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-		public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Engine.Message(this, methodName, null));
 
 		public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time, -1);
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.Invoke(this, methodName, time, repeatRate);

@@ -15,13 +15,12 @@ namespace UnityEngine
 		public void Reset() { }
 	}
 
-	public class WWW : CustomYieldInstruction, IDisposable
+	public class WWW : CustomYieldInstruction
 	{
 		readonly Task<(string text, string error)> request;
 
 		public WWW(string url)
 		{
-			this.url = url;
 			request = Get(url);
 		}
 
@@ -42,12 +41,9 @@ namespace UnityEngine
 			}
 		}
 
-		public string url { get; }
 		/// <summary>Waits for the answer, as the coroutine that yields this object does.</summary>
-		public bool isDone => request.IsCompleted;
 		public override bool keepWaiting => !request.Wait(TimeSpan.FromMilliseconds(50));
 		public string text => request.Result.text;
 		public string error => request.Result.error;
-		public void Dispose() { }
 	}
 }
