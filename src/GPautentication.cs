@@ -370,19 +370,21 @@ StartCoroutine(StartActivityIndicator());
 
 		int scoreGoal = PlayerPrefs.GetInt("SaveFarmScore");
 
-		if(scoreGoal >= 2000 && scoreGoal <= 10000){
+		if(scoreGoal >= 2000){
 
 
 		PlayerPrefs.SetString("Young_Farmer", "yfa");
 
 
-		} else if(scoreGoal > 10000 && scoreGoal <= 100000){
+		}
+		if(scoreGoal > 10000){
 
 
 		PlayerPrefs.SetString("Experienced_Farmer", "efa");
 
 
-		} else if(scoreGoal > 100000){
+		}
+		if(scoreGoal > 100000){
 
 
 		PlayerPrefs.SetString("Master_Farmer", "mfa");
@@ -395,19 +397,21 @@ StartCoroutine(StartActivityIndicator());
 
 		int scoreGoal = PlayerPrefs.GetInt("SaveOilScore");
 
-		if(scoreGoal >= 50 && scoreGoal <= 200){
+		if(scoreGoal >= 50){
 
 
 		PlayerPrefs.SetString("Oil_Trader", "otr");
 
 
-		} else if(scoreGoal > 200 && scoreGoal <= 1000){
+		}
+		if(scoreGoal > 200){
 
 
 		PlayerPrefs.SetString("Oil_Exporter", "oex");
 
 
-		} else if(scoreGoal > 1000){
+		}
+		if(scoreGoal > 1000){
 
 
 		PlayerPrefs.SetString("Oil_Magnate", "oma");

@@ -15,10 +15,8 @@ public class GizmoObject : MonoBehaviour
 		Vector3 direction = transform.TransformDirection(Vector3.forward) * 0.5f;
 		Gizmos.DrawRay(transform.position, direction);
 
-		// The cube's size is already GSize, and this matrix scales it again, so GSize 2 draws a
-		// cube 4 units wide.
 		Matrix4x4 rotationMatrix = Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one * GSize);
 		Gizmos.matrix = rotationMatrix;
-		Gizmos.DrawCube(Vector3.zero, Vector3.one * GSize);
+		Gizmos.DrawCube(Vector3.zero, Vector3.one);
 	}
 }

@@ -1394,6 +1394,7 @@ public class Manager:MonoBehaviour {
 		
 		if (gameOver) {
 			optionsPanel.SetActive(false);
+			gameOverPanel.SetActive(true);
 		}
 		
 		if (!gameOver) {

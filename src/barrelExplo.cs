@@ -27,10 +27,9 @@ public class barrelExplo : MonoBehaviour
 	{
 		Vector3 explosionPos = transform.position;
 		Collider[] colliders = Physics.OverlapSphere(explosionPos, radius);
-		// Every collider found within radius adds one more push to this barrel's own Rigidbody, so
-		// the total push grows with the number of colliders found.
 		foreach (Collider hit in colliders) {
-			rb.AddExplosionForce(power, explosionPos, radius, 3000.0f);
+			if (hit.gameObject == gameObject)
+				rb.AddExplosionForce(power, explosionPos, radius, 3000.0f);
 		}
 	}
 }

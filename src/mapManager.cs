@@ -57,6 +57,7 @@ public class mapManager : MonoBehaviour {
 
 	private int numberOfPlayToShowInterstitial = 1;	
 	private bool isPetPanel;
+	private bool pauseButtonsMoved;
 
 	public GameObject eggsArrows; //ikona dla jajek	
 
@@ -380,8 +381,8 @@ public class mapManager : MonoBehaviour {
 			else if (t.GetComponent<Text> ()) {
 				string s = "";
 				string txt = t.GetComponent<Text> ().text;
-				for (int i = 0; i < txt.Length; i++) {
-					s += txt [i].ToString ();
+				for (int i = txt.Length - 1; i >= 0; i--) {
+					s = txt.Substring (0, i + 1);
 					if (s == "BLOCKY") {
 						t.GetComponent<Text> ().text = "农场"; 
 						break;
@@ -585,17 +586,20 @@ public class mapManager : MonoBehaviour {
 		pausePanel.transform.Find ("buttonsPause").Find ("tutorial button").localScale = new Vector3 (0.65f, 0.65f, 0.65f);
 		pausePanel.transform.Find ("buttonsPause").Find ("pets button2").localScale = new Vector3 (0.65f, 0.65f, 0.65f);
 
-		Vector3 buttonGaragePosition = pausePanel.transform.Find ("buttonsPause").Find ("garage button2").localPosition;
-		buttonGaragePosition.y -= 15f;
-		pausePanel.transform.Find ("buttonsPause").Find ("garage button2").localPosition = buttonGaragePosition;
+		if (!pauseButtonsMoved) {
+			pauseButtonsMoved = true;
+			Vector3 buttonGaragePosition = pausePanel.transform.Find ("buttonsPause").Find ("garage button2").localPosition;
+			buttonGaragePosition.y -= 15f;
+			pausePanel.transform.Find ("buttonsPause").Find ("garage button2").localPosition = buttonGaragePosition;
 
-		Vector3 buttonTutorialPosition = pausePanel.transform.Find ("buttonsPause").Find ("tutorial button").localPosition;
-		buttonTutorialPosition.y -= 20f;
-		pausePanel.transform.Find ("buttonsPause").Find ("tutorial button").localPosition = buttonTutorialPosition;
+			Vector3 buttonTutorialPosition = pausePanel.transform.Find ("buttonsPause").Find ("tutorial button").localPosition;
+			buttonTutorialPosition.y -= 20f;
+			pausePanel.transform.Find ("buttonsPause").Find ("tutorial button").localPosition = buttonTutorialPosition;
 
-		Vector3 buttonPetsPosition = pausePanel.transform.Find ("buttonsPause").Find ("pets button2").localPosition;
-		buttonPetsPosition.y -= 20f;
-		pausePanel.transform.Find ("buttonsPause").Find ("pets button2").localPosition = buttonPetsPosition;
+			Vector3 buttonPetsPosition = pausePanel.transform.Find ("buttonsPause").Find ("pets button2").localPosition;
+			buttonPetsPosition.y -= 20f;
+			pausePanel.transform.Find ("buttonsPause").Find ("pets button2").localPosition = buttonPetsPosition;
+		}
 
 		pause_farmscore_txt.GetComponent<Text> ().text = PlayerPrefs.GetInt ("SaveFarmScore").ToString ("f0") + " 公斤";
 		pause_eggscore_txt.GetComponent<Text> ().text = PlayerPrefs.GetInt ("SaveEggScore").ToString ("f0");
@@ -1100,7 +1104,7 @@ public class mapManager : MonoBehaviour {
 			Button_Sell_Controller ();
 			_childDestroyer_Rice.Destroy_Childs ();
 			audioSmap.PlayOneShot (sound_happysell);
-			if (pipeController.ziarno_rice_score == 0) {
+			if (pipeController.ziarno_wheat_score == 0 && pipeController.ziarno_corn_score == 0) {
 				pipeController.iterator_performance_counter = 0; //reset sytuacji ze wracanie na pole i ponowne sianie w celu powiekszenia perf
 			}
 			//ANALYTICS

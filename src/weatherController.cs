@@ -246,6 +246,7 @@ public class weatherController : MonoBehaviour {
 				road_bright.mainTexture = road_tex_default;
 			}
 		} else {
+			CancelInvoke ("ThunderGarage");
 			InvokeRepeating ("ThunderGarage", 2, 20);
 
 			RenderSettings.fogStartDistance = 18f;

@@ -186,6 +186,10 @@ public class DesertTests
 		Assert.Equal(new[] { "Desert" }, Engine.ScenesAsked);
 
 		Start(Race, ("Race_Gameplay", "ra"));
+		Game.Act("Manager.Crash", "Manager.openOptionsPanel", "Manager.closeOptionsPanel");
+		Assert.True(Game.Find("game_over_panel").activeSelf);
+
+		Start(Race, ("Race_Gameplay", "ra"));
 		Game.Act("Manager.garage");
 		Assert.Equal(new[] { "Garage" }, Engine.ScenesAsked);
 	}
@@ -241,8 +245,9 @@ public class DesertTests
 		Game.Start("Desert", "barrelExplo");
 		barrelExplo barrel = Game.Get<barrelExplo>();
 		barrel.gameObject.AddComponent<BoxCollider>();
+		new GameObject("crate").AddComponent<BoxCollider>().transform.position = new Vector3(1, 0, 0);
 		Game.Act("hit:barrelExplo:bike");
-		Assert.True(barrel.GetComponent<Rigidbody>().velocity.y > 0);
+		Assert.Equal(barrel.power, barrel.GetComponent<Rigidbody>().velocity.y);
 	}
 
 	[Fact]

@@ -15,7 +15,9 @@ public class FarmTests
 	[Fact]
 	public void F1_FarmOpensWithTheChosenVehicle()
 	{
-		Start(Farm, ("selectedCar", 1), ("Weather_Night", "wn"));
+		const string trainSold = "<color=#CDCDCD>CRUDE OIL</color>\n<color=#FFCC00>RAIL TRANSPORT</color>\n\n<color=#B1DEDE>20 BARRELS</color> <color=white>SOLD!</color>";
+		Game.Start("A_MainMap", Farm, () => new GameObject("sold").AddComponent<Text>().text = trainSold, ("selectedCar", 1), ("Weather_Night", "wn"));
+		Assert.Contains("20桶原油出售", Text(Game.Find("sold")));
 		AddCarSimulator cars = AddCarSimulator.Instance;
 		Assert.True(cars.citizenObj[1].activeSelf && !cars.citizenObj[0].activeSelf);
 		Assert.True(cars.soundsObj[1].activeSelf && cars.lightsFrontObj[1].activeSelf);
@@ -333,6 +335,8 @@ public class FarmTests
 		Game.Act("key:Escape");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(mapManager.Instance.pausePanel.activeSelf);
+		Game.Act("mapManager.pauseMap", "mapManager.unpauseMap");
+		Assert.Equal(-15f, mapManager.Instance.pausePanel.transform.Find("buttonsPause/garage button2").localPosition.y);
 		Game.Act("mapManager.Open_CarSelect_Panel");
 		Assert.True(mapManager.Instance.selectCarPanel.activeSelf);
 		Game.Act("key:Escape", "mapManager.restartMap", "wait:0.6");

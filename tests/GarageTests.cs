@@ -411,7 +411,7 @@ public class GarageTests
 		Assert.True(Game.Printed("signin: score 325 to LEADERBOARD_BIGGEST_DISTANCE_ID"));
 		Assert.True(Game.Printed("signin: achievement ACHIEVEMENT_PICKUP_ID 100"));
 		Assert.True(Game.Printed("signin: leaderboards shown"));
-		Assert.True(PlayerPrefs.HasKey("Experienced_Farmer"));
+		Assert.True(PlayerPrefs.HasKey("Experienced_Farmer") && PlayerPrefs.HasKey("Young_Farmer"));
 		Game.Act("GPautentication.SignOut");
 		Assert.False(PlayerPrefs.HasKey("GPGS_OK"));
 	}
