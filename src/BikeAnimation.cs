@@ -85,13 +85,13 @@ public class BikeAnimation : MonoBehaviour
 				timer = Mathf.MoveTowards(timer, 0, Time.deltaTime);
 
 			// Creating the RAY for Collision detection RAGDOLL
-			Vector3 dirt = eventPoint.TransformDirection(Vector3.forward);
+			Vector3 direction = eventPoint.TransformDirection(Vector3.forward);
 			// BoxCast takes half extents, so the box is 2 by 1 by 2 units, swept 1.5 units along
 			// eventPoint's forward.
 			Vector3 size = new Vector3(1f, 0.5f, 1f);
 
 			// A hit needs all three: something on myLayerMask, a bike speed above 8 and race mode.
-			if (Physics.BoxCast(eventPoint.position, size, dirt, Quaternion.identity, 1.5f, myLayerMask) && BikeScript.speed > 8 && RaceMode)
+			if (Physics.BoxCast(eventPoint.position, size, direction, Quaternion.identity, 1.5f, myLayerMask) && BikeScript.speed > 8 && RaceMode)
 			{
 				// The rider is unparented just below, so the sound plays only on the first frame
 				// of a crash.

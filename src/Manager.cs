@@ -1363,7 +1363,7 @@ public class Manager:MonoBehaviour {
 
 		loadingScreen.SetActive(true);
 
-		SceneManager.LoadSceneAsync ("" + SceneManager.GetActiveScene ().name);
+		SceneManager.LoadSceneAsync (SceneManager.GetActiveScene ().name);
 
 	}
 	private void ShowAdmobInterstitial()

@@ -10,7 +10,7 @@ public class attachVehicle : MonoBehaviour
     Rigidbody touchedObjectRb;
     Rigidbody machineRb;
     int carNumber;
-    AudioSource asor;
+    AudioSource audioSource;
 
     public static attachVehicle Instance;
 
@@ -21,14 +21,14 @@ public class attachVehicle : MonoBehaviour
 
     void Start()
     {
-        asor = gameObject.GetComponent<AudioSource>();
+        audioSource = gameObject.GetComponent<AudioSource>();
         machineRb = gameObject.GetComponent<Rigidbody>();
         machineRb.isKinematic = true;
     }
 
     public void Trigger_Prasa()
     {
-        asor.enabled = true;
+        audioSource.enabled = true;
         WhichCar();
         featuresGUIController.Instance.Detach_Machine_Button_Activate();
         isConnected = true;
@@ -71,7 +71,7 @@ public class attachVehicle : MonoBehaviour
     public void Detach_Vehicle_Prasa()
     {
         machineRb.isKinematic = true;
-        asor.enabled = false;
+        audioSource.enabled = false;
         isConnected = false;
         VehicleCamera.Instance.Machine_Detached_Prasa();
         featuresGUIController.Instance.Detach_Machine_Button_Deactivate();

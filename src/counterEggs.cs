@@ -45,8 +45,8 @@ public class counterEggs : MonoBehaviour
 
             livesTimerEggs = string.Format("{0:00}:{1:00}", tsEggs.Minutes, tsEggs.Seconds);
 
-            xMinutesEggs = int.Parse(tsEggs.Minutes.ToString());
-            xSecondsEggs = int.Parse(tsEggs.Seconds.ToString());
+            xMinutesEggs = tsEggs.Minutes;
+            xSecondsEggs = tsEggs.Seconds;
 
             mapManager.Instance.TimerEggsText();
 

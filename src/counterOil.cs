@@ -41,8 +41,8 @@ public class counterOil : MonoBehaviour
             tsOil = EndOfTimeSavedOil.Subtract(DateTime.Now);
             livesTimerOil = string.Format("{0:00}:{1:00}", tsOil.Minutes, tsOil.Seconds);
 
-            xMinutesOil = int.Parse(tsOil.Minutes.ToString());
-            xSecondsOil = int.Parse(tsOil.Seconds.ToString());
+            xMinutesOil = tsOil.Minutes;
+            xSecondsOil = tsOil.Seconds;
 
             mapManager.Instance.TimerOilText();
 

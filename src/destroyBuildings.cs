@@ -48,8 +48,8 @@ public class destroyBuildings : MonoBehaviour
 
             if (gameObject.name == "Building_Barn_Medium_03(Clone)" || gameObject.name == "Building_Cottage_02(Clone)" || gameObject.name == "Building_Barn_Big_01(Clone)")
             {
-                int petla = UnityEngine.Random.Range(0, 2);
-                if (petla == 0)
+                int choice = UnityEngine.Random.Range(0, 2);
+                if (choice == 0)
                 {
                     this.gameObject.GetComponent<Renderer>().material = SimpleFarm_2nd;
                 }

@@ -105,14 +105,14 @@ public partial class garage : MonoBehaviour {
     }
     #endregion
     #region 
-    IEnumerator DeacreaseTimer()
+    IEnumerator DecreaseTimer()
     {
         
         textDecrease.SetActive(true);
         yield return new WaitForSeconds(2f);
         textDecrease.SetActive(false);
     }
-    IEnumerator DeacreaseTimer_farmscore()
+    IEnumerator DecreaseTimer_farmscore()
     {
 
         // farmScore_kg is read once when the message is built, so the 3-second display shows the

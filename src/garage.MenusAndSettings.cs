@@ -42,7 +42,7 @@ public partial class garage : MonoBehaviour {
 
 			leftRightButtonHandler ();
 
-			carName.GetComponent<Text> ().text = "" + cars [selectedMoto].carName;
+			carName.GetComponent<Text> ().text = cars [selectedMoto].carName;
 		} else {
 			SetMoto0IfException ();
 		}
@@ -60,7 +60,7 @@ public partial class garage : MonoBehaviour {
 		raceButton.SetActive (true);
 		carLock.SetActive (false);
 
-		carName.GetComponent<Text> ().text = "" + cars [0].carName;
+		carName.GetComponent<Text> ().text = cars [0].carName;
 
 		leftRightButtonHandler ();
 

@@ -308,7 +308,7 @@ public partial class garage : MonoBehaviour
         currentCar = cars[PlayerPrefs.GetInt("selectedCar")].carPrefab;
         currentCar.SetActive(true);
         carName = GameObject.Find("car name");
-        carName.GetComponent<Text>().text = "" + cars[PlayerPrefs.GetInt("selectedCar")].carName;
+        carName.GetComponent<Text>().text = cars[PlayerPrefs.GetInt("selectedCar")].carName;
         if (PlayerPrefs.GetInt("" + cars[PlayerPrefs.GetInt("selectedCar")].carName) == 0)
         {
             carLock.SetActive(true);
@@ -619,7 +619,7 @@ public partial class garage : MonoBehaviour
             }
 
             leftRightButtonHandler();
-            carName.GetComponent<Text>().text = "" + cars[selectedMoto].carName;
+            carName.GetComponent<Text>().text = cars[selectedMoto].carName;
         }
         else
         {

@@ -26,7 +26,7 @@ public class pipeController : MonoBehaviour
     public Transform ziarnoTransformPos_Rice;
     public Transform ziarnoParent_Rice;
 
-    private int countera;
+    private int releaseCount;
     public static int iterator_performance_counter;
 
     public static int ziarno_wheat_score;
@@ -38,7 +38,7 @@ public class pipeController : MonoBehaviour
     public koszenieScript koszenieScript_class;
 
     public static pipeController Instance;
-    private int carnbr;
+    private int carNumber;
 
     void Awake()
     {
@@ -49,7 +49,7 @@ public class pipeController : MonoBehaviour
     void Start()
     {
         LvlName = SceneManager.GetActiveScene().name;
-        carnbr = PlayerPrefs.GetInt("selectedCar");
+        carNumber = PlayerPrefs.GetInt("selectedCar");
         ziarno_wheat_score = 0;
         ziarno_rice_score = 0;
         ziarno_corn_score = 0;
@@ -138,9 +138,9 @@ public class pipeController : MonoBehaviour
 
     private void Release_Ziarno() 
     {
-        carnbr = PlayerPrefs.GetInt("selectedCar");
+        carNumber = PlayerPrefs.GetInt("selectedCar");
 
-        if (koszenieScript_bizon != null && koszenieScript_bizon.tankFull == true && LvlName == "A_MainMap" && carnbr == 1)
+        if (koszenieScript_bizon != null && koszenieScript_bizon.tankFull == true && LvlName == "A_MainMap" && carNumber == 1)
         {
             //Release Rice
             if (koszenieScript_bizon.isRice == true)
@@ -155,13 +155,13 @@ public class pipeController : MonoBehaviour
             iterator_performance_counter++;
         }
 
-        if (koszenieScript_corn != null && koszenieScript_corn.tankFull_corn == true && LvlName == "A_MainMap" && carnbr == 3)
+        if (koszenieScript_corn != null && koszenieScript_corn.tankFull_corn == true && LvlName == "A_MainMap" && carNumber == 3)
         {
             InvokeRepeating("Invoke_Release_Ziarno", 0.0f, 0.25f);
             iterator_performance_counter++;
         }
 
-        if (koszenieScript_class != null && koszenieScript_class.tankFull_class == true && LvlName == "A_MainMap" && carnbr == 8)
+        if (koszenieScript_class != null && koszenieScript_class.tankFull_class == true && LvlName == "A_MainMap" && carNumber == 8)
         {
             InvokeRepeating("Invoke_Release_Ziarno", 0.0f, 0.25f);
             iterator_performance_counter++;
@@ -177,19 +177,17 @@ public class pipeController : MonoBehaviour
     {
         if (iterator_performance_counter < 4)
         {
-            Vector3 _spawnX = ziarnoTransformPos.transform.position;
-            Quaternion _spawnRot = ziarnoTransformPos.transform.rotation;
-            Instantiate(ziarnoPrefab, _spawnX, _spawnRot, ziarnoParent);
+            Instantiate(ziarnoPrefab, ziarnoTransformPos.position, ziarnoTransformPos.rotation, ziarnoParent);
 
-            countera++;
+            releaseCount++;
 
-            if (countera >= 50)
+            if (releaseCount >= 50)
             {
                 CancelInvoke("Invoke_Release_Ziarno");
-                countera = 0;
+                releaseCount = 0;
 
                 //kupione kombajny
-                if (carnbr == 1)
+                if (carNumber == 1)
                 {
                     koszenieScript_bizon.Tank_Empty();
                     if (pickPrzyczepa.Instance.isHelperActive == false)
@@ -208,7 +206,7 @@ public class pipeController : MonoBehaviour
                     }
                 }
 
-                else if (carnbr == 3)
+                else if (carNumber == 3)
                 {
                     koszenieScript_corn.Tank_Empty_Corn();
                     if (pickPrzyczepa.Instance.isHelperActive == false)
@@ -221,7 +219,7 @@ public class pipeController : MonoBehaviour
                     }
                 }
 
-                else if (carnbr == 8)
+                else if (carNumber == 8)
                 {
                     koszenieScript_class.Tank_Empty_Class();
                     if (pickPrzyczepa.Instance.isHelperActive == false)
@@ -253,18 +251,16 @@ public class pipeController : MonoBehaviour
     {
         if (iterator_performance_counter < 4)
         {
-        Vector3 _spawnX = ziarnoTransformPos_Rice.transform.position;
-        Quaternion _spawnRot = ziarnoTransformPos_Rice.transform.rotation;
-        Instantiate(ziarnoPrefab_Rice, _spawnX, _spawnRot, ziarnoParent_Rice);
+        Instantiate(ziarnoPrefab_Rice, ziarnoTransformPos_Rice.position, ziarnoTransformPos_Rice.rotation, ziarnoParent_Rice);
 
-        countera++;
+        releaseCount++;
 
-        if (countera >= 50)
+        if (releaseCount >= 50)
         {
             CancelInvoke("Invoke_Release_Ziarno_Rice");
-            countera = 0;
+            releaseCount = 0;
 
-            if (carnbr == 1)
+            if (carNumber == 1)
             {
                 koszenieScript_bizon.Tank_Empty();
                 if (pickPrzyczepa.Instance.isHelperActive == false)

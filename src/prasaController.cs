@@ -88,9 +88,7 @@ public class prasaController : MonoBehaviour
         {
             iterator_hay_performance_counter++;
             ziarno_hay_score = ziarno_hay_score + 20;
-            Vector3 _spawnX = snopekTransformPos.transform.position;
-            Quaternion _spawnRot = snopekTransformPos.transform.rotation;
-            Instantiate(snopekPrefab, _spawnX, _spawnRot, snopekParent);
+            Instantiate(snopekPrefab, snopekTransformPos.position, snopekTransformPos.rotation, snopekParent);
             snopekAmount = 0;
             isSnopek = true;
 

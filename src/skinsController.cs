@@ -165,7 +165,7 @@ public class skinsController : MonoBehaviour
         Check_Skin_OnLevelStart();
 
         skinNumber.GetComponent<Text>().text = skins[selectedSkin].skinNumber + "/20";
-        skinName.GetComponent<Text>().text = "" + skins[selectedSkin].skinName;
+        skinName.GetComponent<Text>().text = skins[selectedSkin].skinName;
     }
 
     void leftRightButtonHandler()
@@ -199,7 +199,7 @@ public class skinsController : MonoBehaviour
             skinNumber.GetComponent<Text>().text = skins[selectedSkin].skinNumber + "/20";
             Skin_Checker();
             leftRightButtonHandler();
-            skinName.GetComponent<Text>().text = "" + skins[selectedSkin].skinName;
+            skinName.GetComponent<Text>().text = skins[selectedSkin].skinName;
         }
         else
         {
@@ -217,7 +217,7 @@ public class skinsController : MonoBehaviour
             skinNumber.GetComponent<Text>().text = skins[selectedSkin].skinNumber + "/20";
             Skin_Checker();
             leftRightButtonHandler();
-            skinName.GetComponent<Text>().text = "" + skins[selectedSkin].skinName;
+            skinName.GetComponent<Text>().text = skins[selectedSkin].skinName;
         }
         else
         {
@@ -228,7 +228,7 @@ public class skinsController : MonoBehaviour
     {
         PlayerPrefs.SetInt("selectedSkin", 0);
         selectedSkin = 0;
-        skinName.GetComponent<Text>().text = "" + skins[0].skinName;
+        skinName.GetComponent<Text>().text = skins[0].skinName;
     }
     public void Skin_Rocker()
     {

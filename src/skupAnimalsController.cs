@@ -10,7 +10,7 @@ public class skupAnimalsController : MonoBehaviour
     private bool doOnceFeed;
 
     private GameObject touchedObject;
-    private Vector3 touchedTransform;
+    private Vector3 touchedPosition;
 
     public GameObject Cow1;
     public GameObject Cow2;
@@ -29,7 +29,7 @@ public class skupAnimalsController : MonoBehaviour
             if (collision.gameObject.tag == "ziarno" || collision.gameObject.tag == "snopek")
             {
                 touchedObject = collision.gameObject;
-                touchedTransform = touchedObject.transform.position;
+                touchedPosition = touchedObject.transform.position;
 
                 Animation_walk();
 
@@ -53,15 +53,15 @@ public class skupAnimalsController : MonoBehaviour
     void Update()
     {
         float step = speed * Time.deltaTime;
-        touchedTransform = new Vector3(touchedTransform.x, Cow1.transform.position.y, touchedTransform.z);
+        touchedPosition = new Vector3(touchedPosition.x, Cow1.transform.position.y, touchedPosition.z);
 
         // Cow1
         if (doOnceCow1 == true)
         {
-            Cow1.transform.position = Vector3.MoveTowards(Cow1.transform.position, touchedTransform, step);
-            Cow1.transform.rotation = Quaternion.RotateTowards(Cow1.transform.rotation, Quaternion.LookRotation(touchedTransform - Cow1.transform.position), 65 * Time.deltaTime);
+            Cow1.transform.position = Vector3.MoveTowards(Cow1.transform.position, touchedPosition, step);
+            Cow1.transform.rotation = Quaternion.RotateTowards(Cow1.transform.rotation, Quaternion.LookRotation(touchedPosition - Cow1.transform.position), 65 * Time.deltaTime);
 
-            if (Vector3.Distance(Cow1.transform.position, touchedTransform) < 1.5f)
+            if (Vector3.Distance(Cow1.transform.position, touchedPosition) < 1.5f)
             {
                 Animation_eat_cow1();
                 doOnceCow1 = false;
@@ -71,10 +71,10 @@ public class skupAnimalsController : MonoBehaviour
         // Cow2
         if (doOnceCow2 == true)
         {
-            Cow2.transform.position = Vector3.MoveTowards(Cow2.transform.position, touchedTransform, step);
-            Cow2.transform.rotation = Quaternion.RotateTowards(Cow2.transform.rotation, Quaternion.LookRotation(touchedTransform - Cow2.transform.position), 65 * Time.deltaTime);
+            Cow2.transform.position = Vector3.MoveTowards(Cow2.transform.position, touchedPosition, step);
+            Cow2.transform.rotation = Quaternion.RotateTowards(Cow2.transform.rotation, Quaternion.LookRotation(touchedPosition - Cow2.transform.position), 65 * Time.deltaTime);
 
-            if (Vector3.Distance(Cow2.transform.position, touchedTransform) < 2.1f)
+            if (Vector3.Distance(Cow2.transform.position, touchedPosition) < 2.1f)
             {
                 Animation_eat_cow2();
                 doOnceCow2 = false;
@@ -84,9 +84,9 @@ public class skupAnimalsController : MonoBehaviour
         //Cow3
         if (doOnceCow3 == true)
         {
-            Cow3.transform.position = Vector3.MoveTowards(Cow3.transform.position, touchedTransform, step);
-            Cow3.transform.rotation = Quaternion.RotateTowards(Cow3.transform.rotation, Quaternion.LookRotation(touchedTransform - Cow3.transform.position), 65 * Time.deltaTime);
-            if (Vector3.Distance(Cow3.transform.position, touchedTransform) < 1.1f)
+            Cow3.transform.position = Vector3.MoveTowards(Cow3.transform.position, touchedPosition, step);
+            Cow3.transform.rotation = Quaternion.RotateTowards(Cow3.transform.rotation, Quaternion.LookRotation(touchedPosition - Cow3.transform.position), 65 * Time.deltaTime);
+            if (Vector3.Distance(Cow3.transform.position, touchedPosition) < 1.1f)
             {
                 Animation_eat_cow3();
                 doOnceCow3 = false;
