@@ -444,42 +444,42 @@ public class Manager:MonoBehaviour {
 				scorePoints += ScrollTexture.bikeSpeedScrollScore * 0.01f * Time.deltaTime;
 				distanceText.GetComponent<Text>().text = distance.ToString ("f2") + " 公里";
 				scoreText.GetComponent<Text>().text = scorePoints.ToString ("f0");
-				float num = (Mathf.Round(distance * 100f)) / 100f;
+				float roundedDistance = (Mathf.Round(distance * 100f)) / 100f;
 				startTime = Time.time;
 
-				if (num == 1)
+				if (roundedDistance == 1)
 				{
 
 					StartCoroutine(showDialog_1KM());
 
 				}
-				else if (num == 2)
+				else if (roundedDistance == 2)
 				{
 
 					StartCoroutine(showDialog_2KM());
 
 				}
-				else if (num == 0.5f)
+				else if (roundedDistance == 0.5f)
 				{
 
 					StartCoroutine(showDialog_5KM());
 				}
-				else if (num == 1.5f)
+				else if (roundedDistance == 1.5f)
 				{
 
 					StartCoroutine(showDialog_10KM());
 				}
-				else if (num == 2.5f)
+				else if (roundedDistance == 2.5f)
 				{
 
 					StartCoroutine(showDialog_15KM());
 				}
-				else if (num == 4)
+				else if (roundedDistance == 4)
 				{
 
 					StartCoroutine(showDialog_20KM());
 				}
-				else if (num == 5)
+				else if (roundedDistance == 5)
 				{
 
 					StartCoroutine(showDialog_50KM());

@@ -31,16 +31,16 @@ public class ScrollTexture : MonoBehaviour
     {
         // Indices map to the fields out of order, e.g. 0 picks moto2 and 5 picks moto3; any other
         // value keeps the targetObject set in the Inspector.
-        int selectedMotor = PlayerPrefs.GetInt("selectedCar");
-        if (selectedMotor == 1) { targetObject = moto1; }
-        else if (selectedMotor == 0) { targetObject = moto2; }
-        else if (selectedMotor == 5) { targetObject = moto3; }
-        else if (selectedMotor == 3) { targetObject = moto4; }
-        else if (selectedMotor == 4) { targetObject = moto5; }
-        else if (selectedMotor == 2) { targetObject = moto6; }   
-        else if (selectedMotor == 6) { targetObject = moto7; }   
-        else if (selectedMotor == 7) { targetObject = moto8; }   
-        else if (selectedMotor == 8) { targetObject = moto9; }
+        int selectedCar = PlayerPrefs.GetInt("selectedCar");
+        if (selectedCar == 1) { targetObject = moto1; }
+        else if (selectedCar == 0) { targetObject = moto2; }
+        else if (selectedCar == 5) { targetObject = moto3; }
+        else if (selectedCar == 3) { targetObject = moto4; }
+        else if (selectedCar == 4) { targetObject = moto5; }
+        else if (selectedCar == 2) { targetObject = moto6; }   
+        else if (selectedCar == 6) { targetObject = moto7; }   
+        else if (selectedCar == 7) { targetObject = moto8; }   
+        else if (selectedCar == 8) { targetObject = moto9; }
         
         Transform targetTransform = targetObject.transform;
         _vehicleControl = targetTransform.GetComponent<VehicleControl>();
